@@ -9,6 +9,17 @@ namespace Jalvivex.A5.Objects
 	/// Temperatures are in Degress F
 	/// Time always in seconds
 	///
+	// Callers' names for these enum members (old caller name -> member); no member is added:
+	// ERRORSTATE:  NOERROR -> ERRORSTATE_NOERROR;  WARNING, Warning, cWarnings -> ERRORSTATE_WARNING;
+	//              ERROR, Error, cErrors, DysfunctionalModule -> ERRORSTATE_ERROR
+	// DevRunState: Device_NotPresent, template_notattached -> rsOFFLINE;  Device_Connected -> rsIDLE
+	// DrvRunState: Error, cOffLine, NotConnected -> RUNSTATE_OFFLINE;  cPowerOff, PowerOff, dsOff -> RUNSTATE_POWEROFF;
+	//              cNotReady, PowerOn -> RUNSTATE_POWERON;  STANDBY, cStandby, Standby, dsStandby -> RUNSTATE_STANDBY;
+	//              Prepared, cPreRun -> RUNSTATE_PRERUN;  PreparationActive, cPrePrep, Preparation -> RUNSTATE_PREPARING;
+	//              cPostRun, Postrun -> RUNSTATE_POSTRUN;  Running, IN_RUN, cRun, Run -> RUNSTATE_RUN;
+	//              Halt, cStop, Waiting -> RUNSTATE_BREAK;  cInit, Init -> RUNSTATE_INITIALIZING;
+	//              cWaiting, Remote -> RUNSTATE_WAITING;  READY, ReadyStop, Ready, cIdle -> RUNSTATE_IDLE
+	// (StatusUI_2 names map by the label text each case shows: Ready=Idle, Waiting=Break, Remote=Waiting.)
 	public enum ERRORSTATE : byte
 	{
 		/// <summary>

@@ -1071,12 +1071,12 @@ namespace PridaLio
         }
 
         /// <summary>
-        /// Runs the finalizer body directly. SuppressFinalize then keeps the runtime from running
+        /// Releases the connections now. SuppressFinalize then keeps the runtime from running
         /// it a second time during garbage collection.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseConnections();
             GC.SuppressFinalize(this);
         }
 
