@@ -58,8 +58,10 @@ namespace Jalvivex.A5.Driver
                 _SerialPort.StopBits = StopBits.One;
                 _SerialPort.RtsEnable = false;
                 // Raises the data-received event only after 2 bytes arrive; replies are read with
-                // ReadLine, so this does not limit how much of a reply is read.
-                _SerialPort.ReceivedBytesThreshold = 2;
+                // ReadLine, so this does not limit how much of a reply is read. Mono's SerialPort
+                // does not implement the setting (it throws), so it is left at its default there.
+                if (Type.GetType("Mono.Runtime") == null)
+                    _SerialPort.ReceivedBytesThreshold = 2;
                 _SerialPort.Parity = Parity.None;
                 _SerialPort.Handshake = Handshake.None;
                 _SerialPort.DtrEnable = false;

@@ -191,8 +191,8 @@ namespace Jalvivex.A5.Driver
                 // before the startup operations finish shows a dysfunctional module rather than
                 // stale defaults.
                 DeviceStatus.HwErrorMask.DeviceDriverError = true;
-				DeviceStatus.DeviceRunState = DevRunState.Device_NotPresent;
-				DeviceStatus.ErrorState = ERRORSTATE.DysfunctionalModule;
+				DeviceStatus.DeviceRunState = DevRunState.rsOFFLINE;
+				DeviceStatus.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				DeviceStatus.ErrorDescription = "Device Not Present ";
 				DeviceStatus.ErrorDescriptionShort = "NotPresent";
 
@@ -274,13 +274,13 @@ namespace Jalvivex.A5.Driver
 				// error state, 4 long description, 5 short description.
 				if (!initOp.IsOperationComplete())
 				{
-					DeviceStatus.RunState = DrvRunState.Error;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_OFFLINE;
 					CauseSendActualEvent(1, DeviceStatus.RunState);
                     DeviceStatus.HwErrorMask.DeviceDriverError = true;
-					DeviceStatus.RunState = DrvRunState.Halt;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_BREAK;
 					DeviceStatus.ErrorDescriptionShort = "NotPresent ";
 					DeviceStatus.ErrorDescription = "Unable to connect to Velmora device.  Device Not Present.";
-					CauseSendActualEvent(3, ERRORSTATE.DysfunctionalModule);
+					CauseSendActualEvent(3, ERRORSTATE.ERRORSTATE_ERROR);
 					CauseSendActualEvent(5, DeviceStatus.ErrorDescriptionShort);
 					CauseSendActualEvent(4, DeviceStatus.ErrorDescription);
 					CauseLogEventEvent("Unable to connect to Velmora device.  Device Not Present.");
@@ -303,15 +303,15 @@ namespace Jalvivex.A5.Driver
 					if (noUpdate || (!(ver_a5) && !(uF90)))
 					{
 						DeviceStatus.HwErrorMask.DeviceDriverError = true;
-						DeviceStatus.RunState = DrvRunState.Halt;
-						DeviceStatus.ErrorState = ERRORSTATE.DysfunctionalModule;
+						DeviceStatus.RunState = DrvRunState.RUNSTATE_BREAK;
+						DeviceStatus.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 						DeviceStatus.ErrorDescription = "Incompatible Firmware ";
 						// Appends to the short description, so it reads "NotPresentFirmware" after
 						// the preset from StartCommunications.
 						DeviceStatus.ErrorDescriptionShort += "Firmware";
 
 						CauseSendActualEvent(1, DeviceStatus.RunState);
-						CauseSendActualEvent(3, ERRORSTATE.DysfunctionalModule);
+						CauseSendActualEvent(3, ERRORSTATE.ERRORSTATE_ERROR);
 						CauseSendActualEvent(5, DeviceStatus.ErrorDescriptionShort);
 						CauseSendActualEvent(4, DeviceStatus.ErrorDescription);
 						CauseLogEventEvent("Unable to operate Velmora device.  Incompatible Firmware " + initOp.VerQuery.Version);
@@ -342,7 +342,7 @@ namespace Jalvivex.A5.Driver
 					}
 
 					confOp = null;
-					DeviceStatus.DeviceRunState = DevRunState.Device_Connected;
+					DeviceStatus.DeviceRunState = DevRunState.rsIDLE;
 
 					//----time to start periodic status polls--------
 					if ((WorkerKeepAlive) && (ctrl.IsConnected))
@@ -793,13 +793,13 @@ namespace Jalvivex.A5.Driver
 				if (!ctrl.IsOperational)
 				{
 					nlogger.Trace("StatusPoll_Update not operational");
-					DeviceStatus.RunState = DrvRunState.Error;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_OFFLINE;
 					CauseSendActualEvent(1, DeviceStatus.RunState);
                     DeviceStatus.HwErrorMask.DeviceDriverError = true;
-					DeviceStatus.ErrorState = ERRORSTATE.DysfunctionalModule;
+					DeviceStatus.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 					DeviceStatus.ErrorDescription = "Device Not Present ";
 					DeviceStatus.ErrorDescriptionShort += "NotPresent";
-					CauseSendActualEvent(3, ERRORSTATE.DysfunctionalModule);
+					CauseSendActualEvent(3, ERRORSTATE.ERRORSTATE_ERROR);
 					CauseSendActualEvent(5, DeviceStatus.ErrorDescriptionShort);
 					CauseSendActualEvent(4, DeviceStatus.ErrorDescription);
 
@@ -839,13 +839,13 @@ namespace Jalvivex.A5.Driver
 				{
 					nlogger.Trace("StatusPoll operation completed in error");
 
-					DeviceStatus.RunState = DrvRunState.Error;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_OFFLINE;
 					CauseSendActualEvent(1, DeviceStatus.RunState);
                     DeviceStatus.HwErrorMask.DeviceDriverError = true;
-					DeviceStatus.RunState = DrvRunState.Halt;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_BREAK;
 					DeviceStatus.ErrorDescriptionShort = "NotPresent";
 					DeviceStatus.ErrorDescription = "Unable to connect to Velmora device.  Device Not Present.";
-					CauseSendActualEvent(3, ERRORSTATE.DysfunctionalModule);
+					CauseSendActualEvent(3, ERRORSTATE.ERRORSTATE_ERROR);
 					CauseSendActualEvent(5, DeviceStatus.ErrorDescriptionShort);
 					CauseSendActualEvent(4, DeviceStatus.ErrorDescription);
 
@@ -864,8 +864,8 @@ namespace Jalvivex.A5.Driver
 				// the state the device just reported. It is checked before the state is recomputed
 				// below, which would otherwise fold PreparationActive or Prepared into the
 				// comparison.
-				if (DeviceStatus.RunState == DrvRunState.Running && PrevRunState != DrvRunState.Running ||
-                   PrevRunState == DrvRunState.Running && DeviceStatus.RunState != DrvRunState.Running)
+				if (DeviceStatus.RunState == DrvRunState.RUNSTATE_RUN && PrevRunState != DrvRunState.RUNSTATE_RUN ||
+                   PrevRunState == DrvRunState.RUNSTATE_RUN && DeviceStatus.RunState != DrvRunState.RUNSTATE_RUN)
 				{
 					CauseLogEventEvent(string.Format("BackPressure = {0:f1} bar", DeviceStatus.NozzlePresActual));
 				}
@@ -878,23 +878,23 @@ namespace Jalvivex.A5.Driver
                 if (!(ctrl.IsOperational))
                 {
                     DeviceStatus.HwErrorMask.DeviceDriverError = true;
-					DeviceStatus.RunState = DrvRunState.Halt;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_BREAK;
                 }
-                else if (DeviceStatus.RunState == DrvRunState.Running)
+                else if (DeviceStatus.RunState == DrvRunState.RUNSTATE_RUN)
 				{
-					DeviceStatus.RunState = DrvRunState.Running;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_RUN;
 				}
 				else if (DeviceStatus.NozzlePresOn || DeviceStatus.BoosterPresOn)
 				{
-					DeviceStatus.RunState = DrvRunState.PreparationActive;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_PREPARING;
 				}
 				else if (PreparePending)
 				{
-					DeviceStatus.RunState = DrvRunState.Prepared;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_PRERUN;
 				}
 				else
 				{
-					DeviceStatus.RunState = DrvRunState.ReadyStop;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_IDLE;
 				}
 
 				VELTADEX_SendActuals();
@@ -1487,19 +1487,19 @@ namespace Jalvivex.A5.Driver
 				Actual_NozzlePres.nActualID = iNextActualID++;
 				Actual_NozzlePres.sDisplayName = "BPR Pressure";
 				Actual_NozzlePres.sFormat = "%4.1f bar";
-				Actual_NozzlePres.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_NozzlePres.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_NozzlePres);
 
 				Actual_BoosterPres.nActualID = iNextActualID++;
 				Actual_BoosterPres.sDisplayName = "Booster Pressure";
 				Actual_BoosterPres.sFormat = "%4.1f bar";
-				Actual_BoosterPres.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_BoosterPres.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_BoosterPres);
 
 				Actual_RefPres.nActualID = iNextActualID++;
 				Actual_RefPres.sDisplayName = "Reference Pressure";
 				Actual_RefPres.sFormat = "%4.1f bar";
-				Actual_RefPres.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_RefPres.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_RefPres);
 
 				if (DeviceConfig.InstalledOptions.AuxPresSensor)
@@ -1507,50 +1507,50 @@ namespace Jalvivex.A5.Driver
 					Actual_AuxPres.nActualID = iNextActualID++;
 					Actual_AuxPres.sDisplayName = "Aux Pressure";
 					Actual_AuxPres.sFormat = "%4.1f bar";
-					Actual_AuxPres.type = ACTUALTYPE.TYPE_FLOAT;
+					Actual_AuxPres.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 					CauseRegisterActualEvent(ref Actual_AuxPres);
 				}
 
 				Actual_SupplyPres.nActualID = iNextActualID++;
 				Actual_SupplyPres.sDisplayName = "CO2 Supply Pressure";
 				Actual_SupplyPres.sFormat = "%4.1f bar";
-				Actual_SupplyPres.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_SupplyPres.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_SupplyPres);
 
 				Actual_ChillerTemp.nActualID = iNextActualID++;
 				Actual_ChillerTemp.sDisplayName = "Chiller Temp";
 				Actual_ChillerTemp.sFormat = "%3.0f C";
-				Actual_ChillerTemp.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_ChillerTemp.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_ChillerTemp);
 
 				Actual_NozzleTemp.nActualID = iNextActualID++;
 				Actual_NozzleTemp.sDisplayName = "Nozzle Temp";
 				Actual_NozzleTemp.sFormat = "%3.0f C";
-				Actual_NozzleTemp.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_NozzleTemp.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_NozzleTemp);
 
 				Actual_BprReady.nActualID = iNextActualID++;
 				Actual_BprReady.sDisplayName = "BPR Ready";
 				Actual_BprReady.sFormat = "%5.f";
-				Actual_BprReady.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_BprReady.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_BprReady);
 
 				Actual_BoosterReady.nActualID = iNextActualID++;
 				Actual_BoosterReady.sDisplayName = "Booster Ready";
 				Actual_BoosterReady.sFormat = "%5.f";
-				Actual_BoosterReady.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_BoosterReady.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_BoosterReady);
 
 				Actual_MotorPos.nActualID = iNextActualID++;
 				Actual_MotorPos.sDisplayName = "BPR Position";
 				Actual_MotorPos.sFormat = "%5.f st";
-				Actual_MotorPos.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_MotorPos.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_MotorPos);
 
 				Actual_RpmSetpt.nActualID = iNextActualID++;
 				Actual_RpmSetpt.sDisplayName = "Booster Speed";
 				Actual_RpmSetpt.sFormat = "%5.f st/sec";
-				Actual_RpmSetpt.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_RpmSetpt.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_RpmSetpt);
 
 
@@ -1591,13 +1591,13 @@ namespace Jalvivex.A5.Driver
                 Actual_AnalogPres.nActualID = iNextActualID++;
 				Actual_AnalogPres.sDisplayName = "Analog Pressure";
 				Actual_AnalogPres.sFormat = "%4.1f bar";
-				Actual_AnalogPres.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_AnalogPres.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_AnalogPres);
 
 				Actual_DeltaPres.nActualID = iNextActualID++;
 				Actual_DeltaPres.sDisplayName = "Delta Pressure";
 				Actual_DeltaPres.sFormat = "%5.2f bar";
-				Actual_DeltaPres.type = ACTUALTYPE.TYPE_FLOAT;
+				Actual_DeltaPres.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 				CauseRegisterActualEvent(ref Actual_DeltaPres);
 
 				// The flow-related actuals keep ID 0, and are never sent, unless the mass flow
@@ -1607,19 +1607,19 @@ namespace Jalvivex.A5.Driver
 					Actual_MassFlow.nActualID = iNextActualID++;
 					Actual_MassFlow.sDisplayName = "Mass Flow";
 					Actual_MassFlow.sFormat = "%5.3f gm/min";
-					Actual_MassFlow.type = ACTUALTYPE.TYPE_FLOAT;
+					Actual_MassFlow.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 					CauseRegisterActualEvent(ref Actual_MassFlow);
 
 					Actual_Density.nActualID = iNextActualID++;
 					Actual_Density.sDisplayName = "Density";
 					Actual_Density.sFormat = "%4.3f gm/cc";
-					Actual_Density.type = ACTUALTYPE.TYPE_FLOAT;
+					Actual_Density.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 					CauseRegisterActualEvent(ref Actual_Density);
 
 					Actual_VolFlow.nActualID = iNextActualID++;
 					Actual_VolFlow.sDisplayName = "Vol Flow";
 					Actual_VolFlow.sFormat = "%5.3f ml/min";
-					Actual_VolFlow.type = ACTUALTYPE.TYPE_FLOAT;
+					Actual_VolFlow.type = ACTUALTYPE.ACTUALTYPE_FLOAT;
 					CauseRegisterActualEvent(ref Actual_VolFlow);
 				}
 
@@ -1643,7 +1643,7 @@ namespace Jalvivex.A5.Driver
 				CauseSendActualEvent(1, (int)DeviceStatus.RunState);
 				// Run time is reported only while running; otherwise 0 is sent so the host does
 				// not show a frozen time.
-				CauseSendActualEvent(2, (DeviceStatus.RunState == DrvRunState.Running) ? DeviceStatus.RunTime : 0);
+				CauseSendActualEvent(2, (DeviceStatus.RunState == DrvRunState.RUNSTATE_RUN) ? DeviceStatus.RunTime : 0);
 				CauseSendActualEvent(3, (int)DeviceStatus.ErrorState);
 				CauseSendActualEvent(5, DeviceStatus.ErrorDescriptionShort);
 				CauseSendActualEvent(4, DeviceStatus.ErrorDescription);
@@ -1735,7 +1735,7 @@ namespace Jalvivex.A5.Driver
             Signal_NozzlePres.nSignalID = Sigs++;
 			Signal_NozzlePres.sDescription = "Sig=BackPressure";
 			Signal_NozzlePres.sUnit = "bar";
-            Signal_NozzlePres.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : PridaLio.SIGNALTYPE.TYPE_DETECTOR;
+            Signal_NozzlePres.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : PridaLio.SIGNALTYPE.SIGNALTYPE_PRESSURE;
             Signal_NozzlePres.fPointsPerSec = 20.0F;
 			Signal_NozzlePres.bIntegrateable = 0;
 			// dSlope scales the integer trace points into units. At 0.001 a raw 150000 plots as
@@ -1747,7 +1747,7 @@ namespace Jalvivex.A5.Driver
 			Signal_BoosterPres.nSignalID = Sigs++;
 			Signal_BoosterPres.sDescription = "Sig=BoosterPressure";
 			Signal_BoosterPres.sUnit = "bar";
-            Signal_BoosterPres.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : PridaLio.SIGNALTYPE.TYPE_DETECTOR;
+            Signal_BoosterPres.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : PridaLio.SIGNALTYPE.SIGNALTYPE_PRESSURE;
             Signal_BoosterPres.fPointsPerSec = 20.0F;
 			Signal_BoosterPres.bIntegrateable = 0;
 			Signal_BoosterPres.bStore = -1;
@@ -1760,7 +1760,7 @@ namespace Jalvivex.A5.Driver
 				Signal_AuxPresActual.nSignalID = Sigs++;
 				Signal_AuxPresActual.sDescription = "Sig=Aux Pressure";
 				Signal_AuxPresActual.sUnit = "bar";
-                Signal_AuxPresActual.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : PridaLio.SIGNALTYPE.TYPE_DETECTOR;
+                Signal_AuxPresActual.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : PridaLio.SIGNALTYPE.SIGNALTYPE_PRESSURE;
                 Signal_AuxPresActual.fPointsPerSec = 20.0F;
 				Signal_AuxPresActual.bIntegrateable = 0;
 				Signal_AuxPresActual.bStore = -1;
@@ -1812,7 +1812,7 @@ namespace Jalvivex.A5.Driver
 				Signal_NozzleTemp.nSignalID = (short)(Sigs++);
 				Signal_NozzleTemp.sDescription = "Sig=NozzleTemp";
 				Signal_NozzleTemp.sUnit = "C";
-                Signal_NozzleTemp.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : (PridaLio.SIGNALTYPE)8;
+                Signal_NozzleTemp.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)8;
                 Signal_NozzleTemp.fPointsPerSec = 1F;
 				Signal_NozzleTemp.bIntegrateable = 0;
 				Signal_NozzleTemp.bStore = -1;
@@ -1823,7 +1823,7 @@ namespace Jalvivex.A5.Driver
 				Signal_RefPres.nSignalID = Sigs++;
 				Signal_RefPres.sDescription = "Sig=ReferencePressure";
 				Signal_RefPres.sUnit = "bar";
-                Signal_RefPres.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : PridaLio.SIGNALTYPE.TYPE_DETECTOR;
+                Signal_RefPres.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : PridaLio.SIGNALTYPE.SIGNALTYPE_PRESSURE;
                 Signal_RefPres.fPointsPerSec = 20.0F;
 				Signal_RefPres.bIntegrateable = 0;
 				Signal_RefPres.bStore = -1;
@@ -1833,7 +1833,7 @@ namespace Jalvivex.A5.Driver
 				Signal_DeltaPres.nSignalID = Sigs++;
 				Signal_DeltaPres.sDescription = "Sig=DeltaPressure";
 				Signal_DeltaPres.sUnit = "bar";
-                Signal_DeltaPres.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : PridaLio.SIGNALTYPE.TYPE_DETECTOR;
+                Signal_DeltaPres.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : PridaLio.SIGNALTYPE.SIGNALTYPE_PRESSURE;
                 Signal_DeltaPres.fPointsPerSec = 20.0F;
 				Signal_DeltaPres.bIntegrateable = 0;
 				Signal_DeltaPres.bStore = -1;
@@ -1843,7 +1843,7 @@ namespace Jalvivex.A5.Driver
 				Signal_RpmSetpt.nSignalID = Sigs++;
 				Signal_RpmSetpt.sDescription = "Sig=BoosterRpmSetpt";
 				Signal_RpmSetpt.sUnit = "rpm";
-                Signal_RpmSetpt.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : (PridaLio.SIGNALTYPE)7;
+                Signal_RpmSetpt.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)7;
                 Signal_RpmSetpt.fPointsPerSec = 1F;
 				Signal_RpmSetpt.bIntegrateable = 0;
 				Signal_RpmSetpt.bStore = -1;
@@ -1853,7 +1853,7 @@ namespace Jalvivex.A5.Driver
                 Signal_ChillerTemp.nSignalID = Sigs++;
 				Signal_ChillerTemp.sDescription = "Sig=ChillerTemp";
 				Signal_ChillerTemp.sUnit = "C";
-                Signal_ChillerTemp.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : (PridaLio.SIGNALTYPE)8;
+                Signal_ChillerTemp.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)8;
                 Signal_ChillerTemp.fPointsPerSec = 1F;
 				Signal_ChillerTemp.bIntegrateable = 0;
 				Signal_ChillerTemp.bStore = -1;
@@ -1863,7 +1863,7 @@ namespace Jalvivex.A5.Driver
 				Signal_TempCtrl.nSignalID = Sigs++;
 				Signal_TempCtrl.sDescription = "Sig=NozzleTempDutyCycle";   //-----when users try to visualize in diagram  they cannot see
 				Signal_TempCtrl.sUnit = "%ON";								  //-----the signal if the unit is a temperature unit--------
-                Signal_TempCtrl.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : (PridaLio.SIGNALTYPE)7;
+                Signal_TempCtrl.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)7;
                 Signal_TempCtrl.fPointsPerSec = 1F;
 				Signal_TempCtrl.bIntegrateable = 0;
 				Signal_TempCtrl.bStore = -1;
@@ -1873,7 +1873,7 @@ namespace Jalvivex.A5.Driver
 				Signal_ChillCtrl.nSignalID = Sigs++;
 				Signal_ChillCtrl.sDescription = "Sig=ChillerDutyCycle";
 				Signal_ChillCtrl.sUnit = "%ON";
-                Signal_ChillCtrl.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : (PridaLio.SIGNALTYPE)7;
+                Signal_ChillCtrl.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)7;
                 Signal_ChillCtrl.fPointsPerSec = 1F;
 				Signal_ChillCtrl.bIntegrateable = 0;
 				Signal_ChillCtrl.bStore = -1;
@@ -1883,7 +1883,7 @@ namespace Jalvivex.A5.Driver
 				Signal_SupplyPres.nSignalID = Sigs++;
 				Signal_SupplyPres.sDescription = "Sig=CO2 Supply Pressure";
 				Signal_SupplyPres.sUnit = "bar";
-                Signal_SupplyPres.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : PridaLio.SIGNALTYPE.TYPE_DETECTOR;
+                Signal_SupplyPres.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : PridaLio.SIGNALTYPE.SIGNALTYPE_PRESSURE;
                 Signal_SupplyPres.fPointsPerSec = 20.0F;
 				Signal_SupplyPres.bIntegrateable = 0;
 				Signal_SupplyPres.bStore = -1;
@@ -1893,7 +1893,7 @@ namespace Jalvivex.A5.Driver
 				Signal_Diag2.nSignalID = Sigs++;
 				Signal_Diag2.sDescription = "Sig=Diagnostic2";
 				Signal_Diag2.sUnit = "arb";
-                Signal_Diag2.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : (PridaLio.SIGNALTYPE)8;
+                Signal_Diag2.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)8;
                 Signal_Diag2.fPointsPerSec = 20.0F;
 				Signal_Diag2.bIntegrateable = 0;
 				Signal_Diag2.bStore = -1;
@@ -1903,7 +1903,7 @@ namespace Jalvivex.A5.Driver
 				Signal_Diag3.nSignalID = Sigs++;
 				Signal_Diag3.sDescription = "Sig=Diagnostic3";
 				Signal_Diag3.sUnit = "arb";
-                Signal_Diag3.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : (PridaLio.SIGNALTYPE)8;
+                Signal_Diag3.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)8;
                 Signal_Diag3.fPointsPerSec = 20.0F;
 				Signal_Diag3.bIntegrateable = 0;
 				Signal_Diag3.bStore = -1;
@@ -1913,7 +1913,7 @@ namespace Jalvivex.A5.Driver
 				Signal_Diag4.nSignalID = Sigs++;
 				Signal_Diag4.sDescription = "Sig=Diagnostic4";
 				Signal_Diag4.sUnit = "arb";
-                Signal_Diag4.type = (RawVac) ? PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR : (PridaLio.SIGNALTYPE)8;
+                Signal_Diag4.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)8;
                 Signal_Diag4.fPointsPerSec = 20.0F;
 				Signal_Diag4.bIntegrateable = 0;
 				Signal_Diag4.bStore = -1;
@@ -1957,7 +1957,7 @@ namespace Jalvivex.A5.Driver
 
             Signal_NozzlePres.sDescription = "Sig=BackPressure";
             Signal_NozzlePres.sUnit = "bar";
-            Signal_NozzlePres.type = PridaLio.SIGNALTYPE.TYPE_INVERTED_VACUUM_DETECTOR;
+            Signal_NozzlePres.type = PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE;
             Signal_NozzlePres.fPointsPerSec = 20.0F;
             Signal_NozzlePres.bIntegrateable = 0;
             // The status mask is compared against the previous poll's mask, so only bits newly set
@@ -1973,7 +1973,7 @@ namespace Jalvivex.A5.Driver
 
             Signal_NozzlePres.sDescription = "Sig=BackPressure";
             Signal_NozzlePres.sUnit = "bar";
-            Signal_NozzlePres.type = PridaLio.SIGNALTYPE.TYPE_DETECTOR;
+            Signal_NozzlePres.type = PridaLio.SIGNALTYPE.SIGNALTYPE_PRESSURE;
             Signal_NozzlePres.fPointsPerSec = 20.0F;
             Signal_NozzlePres.bIntegrateable = 0;
             Signal_NozzlePres.bStore = -1;
@@ -2020,10 +2020,10 @@ namespace Jalvivex.A5.Driver
 
 				if (op.TerminatedInError == true)
 				{
-					DeviceStatus.RunState = DrvRunState.Error;
+					DeviceStatus.RunState = DrvRunState.RUNSTATE_OFFLINE;
 					CauseSendActualEvent(1, DeviceStatus.RunState);
                     DeviceStatus.HwErrorMask.DeviceDriverError = true;
-					CauseSendActualEvent(3, ERRORSTATE.DysfunctionalModule);
+					CauseSendActualEvent(3, ERRORSTATE.ERRORSTATE_ERROR);
 					CauseSendActualEvent(5, "Not Present");
 					CauseSendActualEvent(4, "Unable to connect to Velmora device.  Device Not Present.");
 
@@ -2182,6 +2182,7 @@ namespace Jalvivex.A5.Driver
 				RegisterActuals();
 				RegisterStandardSignals();
 				RegisterStandardCommands();
+				RegisterConfigCommands();
 
 				nlogger.Trace("VelmoraDevice Connect Exiting");
 				return true;
@@ -2205,6 +2206,7 @@ namespace Jalvivex.A5.Driver
 				//----don't use discriminate unregister operations----
 				//----it could now be that SIGNALS and ACTUALS and COMMANDS unreg calls are out of synch until completely closed
 				UnRegisterStandardCommands();
+				UnRegisterConfigCommands();
 				UnRegisterStandardSignals();
 				UnRegisterSignals();
 			}
@@ -2392,7 +2394,7 @@ namespace Jalvivex.A5.Driver
 		public void MethodPrintout(REPORTSECTION section)
 		{
 			nlogger.Trace("MethodPrintout");
-			if (section == REPORTSECTION.VELTADEX_SECTION_Method)
+			if (section == REPORTSECTION.REPORTSECTION_SETPOINTS)
 			{
 				slMethodListing.Clear();
 

@@ -138,7 +138,7 @@ namespace Jalvivex.A5.Driver.Operations
 			{
 			if (status.HwErrorMask.DeviceDriverError)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "Not Present or Operational, ";
 				// Short texts may repeat, as in "CO2Leak, " appearing twice when both timeouts are
 				// set.
@@ -146,19 +146,19 @@ namespace Jalvivex.A5.Driver.Operations
 				}
 			if (status.HwErrorMask.Home_WontClose || status.HwErrorMask.Home_WontOpen)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "BPR-Home failure, ";
 				status.ErrorDescriptionShort += "BPR-Home, ";
 				}
 			if (status.HwErrorMask.ADC_Error)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "Adc error, ";
 				status.ErrorDescriptionShort += "ADC, ";
 				}
 			if (status.HwErrorMask.Chiller_OVLD)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "Peltier-Over current limit sensed, ";
 				status.ErrorDescriptionShort += "Overload, ";
 				}
@@ -168,43 +168,43 @@ namespace Jalvivex.A5.Driver.Operations
 					|| status.HwErrorMask.PowerSupply24V
 					|| status.HwErrorMask.BatteryVoltage)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "Power supply voltage(s) out of range, ";
 				status.ErrorDescriptionShort += "Power, ";
 				}
 			if (status.HwErrorMask.Booster_Timeout)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "CO2 Leak/Booster Timeout, ";
 				status.ErrorDescriptionShort += "CO2Leak, ";
 				}
 			if (status.HwErrorMask.Nozzle_Timeout)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "CO2 Leak/Nozzle Timeout, ";
 				status.ErrorDescriptionShort += "CO2Leak, ";
 				}
 			if (status.HwErrorMask.LeakSensor)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "Leak Detected, ";
 				status.ErrorDescriptionShort += "Leak, ";
 				}
 			if (status.HwErrorMask.ExternalShutdown)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "External Shutdown, ";
 				status.ErrorDescriptionShort += "Shutdown, ";
 				}
 			if (status.HwErrorMask.NotReadyTimeout)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "Excessive NotReady, ";
 				status.ErrorDescriptionShort += "Timeout, ";
 				}
 			if (status.HwErrorMask.AuxOverPres)
 				{
-				status.ErrorState = ERRORSTATE.ERROR;
+				status.ErrorState = ERRORSTATE.ERRORSTATE_ERROR;
 				status.ErrorDescription += "Aux Over Pressure, ";
 				status.ErrorDescriptionShort += "AuxOverPres, ";
 				}
@@ -213,103 +213,103 @@ namespace Jalvivex.A5.Driver.Operations
 			// outcome independent of that order.
 			if (status.HwErrorMask.Init_Hold)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Holding For Initialization, ";
 				status.ErrorDescriptionShort += "InitHold, ";
 				}
 			if (status.HwErrorMask.BoosterOverPres)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Booster Over Pressure, ";
 				status.ErrorDescriptionShort += "Booster-Limit, ";
 				}
 			if (status.HwErrorMask.NozzleOverPres)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "BPR Over Pressure, ";
 				status.ErrorDescriptionShort += "BPR-Limit, ";
 				}
 			if (status.HwErrorMask.BoosterTorque)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Booster Torque Error, ";
 				status.ErrorDescriptionShort += "Torque, ";
 				}
 			if (status.HwErrorMask.FanSpeedLow)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Fan Speed Low, ";
 				status.ErrorDescriptionShort += "FanSpeed, ";
 				}
 			if (status.HwErrorMask.ChillerPrtBad)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Chiller Prt Bad, ";
 				status.ErrorDescriptionShort += "ChillPrt, ";
 				}
 			if (status.HwErrorMask.NozzlePrtBad)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Nozzle Prt Bad, ";
 				status.ErrorDescriptionShort += "BPR-Prt, ";
 				}
 			if (status.HwErrorMask.PumpSpeedLow)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Circulation Pump Speed Low, ";
 				status.ErrorDescriptionShort += "CircPump, ";
 				}
 			if (status.HwErrorMask.BadFlashCrc)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Flash CRC Bad, ";
 				status.ErrorDescriptionShort += "Flash, ";
 				}
 			if (status.HwErrorMask.BadNvRamCrc)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "NV RAM CRC Bad, ";
 				status.ErrorDescriptionShort += "NV RAM, ";
 				}
 			if (status.HwErrorMask.CO2SupplyLow)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "CO2 Supply Pressure Low, ";
 				status.ErrorDescriptionShort += "CO2 LowP, ";
 				}
 			if (status.HwErrorMask.CO2SupplyOverPres)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "CO2 Supply OverPressure, ";
 				status.ErrorDescriptionShort += "HiCO2, ";
 				}
 			if (status.HwErrorMask.InjWashStall)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "InjWash Pump stall, ";
 				status.ErrorDescriptionShort += "InjWash, ";
 				}
 			if (status.HwErrorMask.InjWashContactTimeout)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "InjWash Relay Contact Stuck, ";
 				status.ErrorDescriptionShort += "Relay02, ";
 				}
 			if (status.HwErrorMask.BoosterDriveFault)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Booster Drive Fault, ";
 				status.ErrorDescriptionShort += "Boost, ";
 				}
 			if (status.HwErrorMask.ModeValveFault)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Valve failure, ";
 				status.ErrorDescriptionShort += "Valve, ";
 				}
 			if (status.HwErrorMask.MeteringDriveFault)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Metering Drive Fault, ";
 				status.ErrorDescriptionShort += "Meter, ";
 				}
@@ -354,18 +354,18 @@ namespace Jalvivex.A5.Driver.Operations
 			// In-run takes precedence over forced ready, and forced ready over standby.
 			if (StatusQuery.InRun)
 				{
-				status.RunState = DrvRunState.IN_RUN;
+				status.RunState = DrvRunState.RUNSTATE_RUN;
 				}
 			else if (status.AlwaysReady == 1)
 				{
-				status.RunState = DrvRunState.READY;
+				status.RunState = DrvRunState.RUNSTATE_IDLE;
 				}
 			else
 				{
 				if (status.DeviceStandby)
-					status.RunState = DrvRunState.STANDBY;
+					status.RunState = DrvRunState.RUNSTATE_STANDBY;
 				else
-					status.RunState = DrvRunState.READY;
+					status.RunState = DrvRunState.RUNSTATE_IDLE;
 				}
 
 			status.RunTime = StatusQuery.RunTime;
@@ -414,7 +414,7 @@ namespace Jalvivex.A5.Driver.Operations
 
 			// Reset here so descriptions do not accumulate across polls; DecodeHwMask appends to
 			// them.
-			status.ErrorState = ERRORSTATE.NOERROR;
+			status.ErrorState = ERRORSTATE.ERRORSTATE_NOERROR;
 			status.ErrorDescription = "";
 			status.ErrorDescriptionShort = "";
 
@@ -428,19 +428,19 @@ namespace Jalvivex.A5.Driver.Operations
 				}
 			else if (status.DeviceOff)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Off";
 				status.ErrorDescriptionShort += "Off";
 				}
 			else if (status.DeviceStandby)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescription += "Standby";
 				status.ErrorDescriptionShort += "Standby";
 				}
 			else if (status.SupplyReady==0 && status.BprReady==0)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescriptionShort += "Booster, BPR";
 				if (!status.BoosterPresReady) status.ErrorDescription += "Booster Pressure NotReady, ";
 				if (!status.ChillerTempReady) status.ErrorDescription += "Chiller Temp NotReady, ";
@@ -449,14 +449,14 @@ namespace Jalvivex.A5.Driver.Operations
 				}
 			else if (status.SupplyReady == 0)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescriptionShort += "Booster";
 				if (!status.BoosterPresReady) status.ErrorDescription += "Booster Pressure NotReady, ";
 				if (!status.ChillerTempReady) status.ErrorDescription += "Chiller Temp NotReady, ";
 				}
 			else if (status.BprReady==0)
 				{
-				if (status.ErrorState == ERRORSTATE.NOERROR) status.ErrorState = ERRORSTATE.WARNING;
+				if (status.ErrorState == ERRORSTATE.ERRORSTATE_NOERROR) status.ErrorState = ERRORSTATE.ERRORSTATE_WARNING;
 				status.ErrorDescriptionShort += "BPR";
 				if (!status.NozzlePresReady) status.ErrorDescription += "Nozzle Pressure NotReady, ";
 				if (!status.NozzleTempReady) status.ErrorDescription += "Nozzle Temp NotReady, ";

@@ -89,45 +89,45 @@ namespace Jalvivex.A5.Driver.Operations
         {
             OperationName = " UploadConfig ";
 
-            snum_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            ver_query.CommandCompleteEvent      += new Command.CommandComplete_delegate(this.CommandComplete);
-            time_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
+            snum_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            ver_query.CommandCompleteEvent      += new CommandComplete_delegate(this.CommandComplete);
+            time_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
 
-            csps_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            auxp_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            bps_query.CommandCompleteEvent      += new Command.CommandComplete_delegate(this.CommandComplete);
-            rps_query.CommandCompleteEvent      += new Command.CommandComplete_delegate(this.CommandComplete);
-            nps_query.CommandCompleteEvent      += new Command.CommandComplete_delegate(this.CommandComplete);
-            nts_query.CommandCompleteEvent      += new Command.CommandComplete_delegate(this.CommandComplete);
-            cts_query.CommandCompleteEvent      += new Command.CommandComplete_delegate(this.CommandComplete);
-            bmsc_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            uppr_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
+            csps_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            auxp_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            bps_query.CommandCompleteEvent      += new CommandComplete_delegate(this.CommandComplete);
+            rps_query.CommandCompleteEvent      += new CommandComplete_delegate(this.CommandComplete);
+            nps_query.CommandCompleteEvent      += new CommandComplete_delegate(this.CommandComplete);
+            nts_query.CommandCompleteEvent      += new CommandComplete_delegate(this.CommandComplete);
+            cts_query.CommandCompleteEvent      += new CommandComplete_delegate(this.CommandComplete);
+            bmsc_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            uppr_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
 
-            np_pid_query.CommandCompleteEvent   += new Command.CommandComplete_delegate(this.CommandComplete);
-            nt_pid_query.CommandCompleteEvent   += new Command.CommandComplete_delegate(this.CommandComplete);
-            ct_pid_query.CommandCompleteEvent   += new Command.CommandComplete_delegate(this.CommandComplete);
-            bp_pid_query.CommandCompleteEvent   += new Command.CommandComplete_delegate(this.CommandComplete);
+            np_pid_query.CommandCompleteEvent   += new CommandComplete_delegate(this.CommandComplete);
+            nt_pid_query.CommandCompleteEvent   += new CommandComplete_delegate(this.CommandComplete);
+            ct_pid_query.CommandCompleteEvent   += new CommandComplete_delegate(this.CommandComplete);
+            bp_pid_query.CommandCompleteEvent   += new CommandComplete_delegate(this.CommandComplete);
 
-            np_rb_query.CommandCompleteEvent    += new Command.CommandComplete_delegate(this.CommandComplete);
-            nt_rb_query.CommandCompleteEvent    += new Command.CommandComplete_delegate(this.CommandComplete);
-            ct_rb_query.CommandCompleteEvent    += new Command.CommandComplete_delegate(this.CommandComplete);
-            bp_rb_query.CommandCompleteEvent    += new Command.CommandComplete_delegate(this.CommandComplete);
+            np_rb_query.CommandCompleteEvent    += new CommandComplete_delegate(this.CommandComplete);
+            nt_rb_query.CommandCompleteEvent    += new CommandComplete_delegate(this.CommandComplete);
+            ct_rb_query.CommandCompleteEvent    += new CommandComplete_delegate(this.CommandComplete);
+            bp_rb_query.CommandCompleteEvent    += new CommandComplete_delegate(this.CommandComplete);
 
-            b400_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            tach_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            leak_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            nrt_query.CommandCompleteEvent      += new Command.CommandComplete_delegate(this.CommandComplete);
-            slim_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            lowp_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            use_auxp.CommandCompleteEvent       += new Command.CommandComplete_delegate(this.CommandComplete);
-            opts_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            steps_query.CommandCompleteEvent    += new Command.CommandComplete_delegate(this.CommandComplete);
+            b400_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            tach_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            leak_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            nrt_query.CommandCompleteEvent      += new CommandComplete_delegate(this.CommandComplete);
+            slim_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            lowp_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            use_auxp.CommandCompleteEvent       += new CommandComplete_delegate(this.CommandComplete);
+            opts_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            steps_query.CommandCompleteEvent    += new CommandComplete_delegate(this.CommandComplete);
 
-            lamp_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
+            lamp_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
 
-            imcl_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            bpto_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
-            npto_query.CommandCompleteEvent     += new Command.CommandComplete_delegate(this.CommandComplete);
+            imcl_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            bpto_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
+            npto_query.CommandCompleteEvent     += new CommandComplete_delegate(this.CommandComplete);
 
             // The order is the order the commands are sent. The version query must run before any
             // query that depends on the firmware level, because its reply decides whether those
