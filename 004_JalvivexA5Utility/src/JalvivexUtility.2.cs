@@ -4,9 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Jalvivex.A5.Driver.MessageClasses;
 using ZedGraph;
-using Jalvivex.A5.Utility.Editors;
 
 using Jalvivex.A5.Driver;
 using NLog;

@@ -401,7 +401,7 @@ namespace Jalvivex.A5.Utility
                 splDetail.Panel2.BackColor = Color.Red;
             }
             else if (JalvivexPump.iJalvivex.DeviceStatus.HwErrorMask.Mask != 0
-            && JalvivexPump.iJalvivex.DeviceStatus.ErrorState == ERRORSTATE.Error)
+            && JalvivexPump.iJalvivex.DeviceStatus.ErrorState == ERRORSTATE.ERRORSTATE_ERROR)
             {
                 lblState.Text = "Fault";
                 lblState.BackColor = Color.Red;
@@ -414,7 +414,7 @@ namespace Jalvivex.A5.Utility
                 splDetail.Panel2.BackColor = Color.Red;
             }
             else if (JalvivexPump.iJalvivex.DeviceStatus.HwErrorMask.Mask != 0
-            && JalvivexPump.iJalvivex.DeviceStatus.ErrorState == ERRORSTATE.Warning)
+            && JalvivexPump.iJalvivex.DeviceStatus.ErrorState == ERRORSTATE.ERRORSTATE_WARNING)
             {
                 lblState.Text = "Device On";
                 lblState.BackColor = Color.LightGray;

@@ -7,15 +7,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using Utilities;
 using ZedGraph;
 
 
 
-using Setup;
-using Device;
-using Log;
-using Devices;
 using Jalvivex.Utilities;
 
 namespace Jalvivex.A5.Utility {

@@ -2,7 +2,6 @@ using Agilent.RapidControl;
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.GenericInterfaces;
 using Agilent.RapidControl.Types;
-using Jalvivex.A5.Driver;
 using Jalvivex.A5.Objects;
 using System;
 using System.Collections.Generic;

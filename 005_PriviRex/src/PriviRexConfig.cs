@@ -6,7 +6,6 @@ namespace PriviRex {
     using System.ComponentModel;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using Jalvivex.A5.Driver;
     using Jalvivex.A5.Objects;
     using Agilent.RapidControl.ConfigInterfaces;
     using Agilent.RapidControl.DataInterfaces;
@@ -1615,8 +1614,8 @@ internal class RCGenericItemActionHelper : IRCGenericItem,
 
 		// manage your commands as can be done from the generic tab.
         // get the state of the instrument        
-        bEnabled = (   (statusdataobj.DeviceStatus.RunState != Jalvivex.A5.Objects.DrvRunState.Ready) && 
-            (statusdataobj.DeviceStatus.RunState != Jalvivex.A5.Objects.DrvRunState.Error));
+        bEnabled = (   (statusdataobj.DeviceStatus.RunState != Jalvivex.A5.Objects.DrvRunState.RUNSTATE_IDLE) && 
+            (statusdataobj.DeviceStatus.RunState != Jalvivex.A5.Objects.DrvRunState.RUNSTATE_OFFLINE));
 		// With no subscriber, the status is ignored entirely: m_Enabled is not updated and
 		// initialization is deferred until a handler is attached.
 		if((Changed != null))

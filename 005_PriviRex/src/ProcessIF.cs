@@ -135,13 +135,13 @@ namespace PriviRex
             //Nozzle Pressure
             if (OldMethodDataObject.DeviceMethod.NozzlePres != NewMethodDataObject.DeviceMethod.NozzlePres)
                 strOutMsg += string.Format(Properties.Resources.STR_NozzlePressureChanged,
-                                                                            OldMethodDataObject.DeviceMethod.NozzlePres,
-                                                                            NewMethodDataObject.DeviceMethod.NozzlePres);
+                                                                            OldMethodDataObject.DeviceMethod.NozzlePres, Properties.Resources.STR_BAR,
+                                                                            NewMethodDataObject.DeviceMethod.NozzlePres, Properties.Resources.STR_BAR);
             //Nozzle Temperature
             if (OldMethodDataObject.DeviceMethod.NozzleTemp != NewMethodDataObject.DeviceMethod.NozzleTemp)
                 strOutMsg += string.Format(Properties.Resources.STR_NozzleTemperatureChanged,
-                                                                            OldMethodDataObject.DeviceMethod.NozzleTemp,
-                                                                            NewMethodDataObject.DeviceMethod.NozzleTemp);
+                                                                            OldMethodDataObject.DeviceMethod.NozzleTemp, Properties.Resources.STR_C,
+                                                                            NewMethodDataObject.DeviceMethod.NozzleTemp, Properties.Resources.STR_C);
             //Use Local Stop Time
             if (OldMethodDataObject.DeviceMethod.UseLocalStopTime != NewMethodDataObject.DeviceMethod.UseLocalStopTime)
             {

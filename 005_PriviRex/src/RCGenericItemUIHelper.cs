@@ -35,8 +35,8 @@ namespace PriviRex
             PumpStatusDataObject.SetXMLData(ref m_StatusDataObject, xmlStatus);
 
             // The item is enabled in every run state except off and standby.
-            bool newEnabled = m_StatusDataObject.DeviceStatus.RunState != Jalvivex.A5.Objects.DrvRunState.dsOff &&
-                    m_StatusDataObject.DeviceStatus.RunState != Jalvivex.A5.Objects.DrvRunState.dsStandby ;
+            bool newEnabled = m_StatusDataObject.DeviceStatus.RunState != Jalvivex.A5.Objects.DrvRunState.RUNSTATE_POWEROFF &&
+                    m_StatusDataObject.DeviceStatus.RunState != Jalvivex.A5.Objects.DrvRunState.RUNSTATE_STANDBY ;
 
             // With no subscriber nothing is recorded, so the first status seen after someone
             // subscribes still counts as the first and raises Changed.

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using NLog;
 
-using Jalvivex.A5.Driver;
 using Jalvivex.A5.Editors;
 using Jalvivex.Utilities;
 

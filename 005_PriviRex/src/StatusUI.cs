@@ -14,7 +14,6 @@ using Agilent.RapidControl.KeyValueInterfaces;
 using Jalvivex.Utilities;
 using Jalvivex.A5.Objects;
 
-using Jalvivex.A5.Driver;
 using Jalvivex.A5.Editors;
 
 using PriviRex.Properties;
@@ -70,7 +69,7 @@ namespace PriviRex
             #region Update device status
             // When offline, every reading shows "-". The run-state, error and icon logic below is
             // skipped, so the icons keep their last images.
-            if (m_StatusDataObject.DeviceStatus.RunState == DrvRunState.cOffLine)
+            if (m_StatusDataObject.DeviceStatus.RunState == DrvRunState.RUNSTATE_OFFLINE)
             {
                 labelRunState.Text = Resources.STR_STATE_Offline;
                 
@@ -104,49 +103,49 @@ namespace PriviRex
                 // text in place.
                 switch (m_StatusDataObject.DeviceStatus.RunState)
                 {
-                    case DrvRunState.cOffLine:
+                    case DrvRunState.RUNSTATE_OFFLINE:
                         labelRunState.Text = Resources.STR_STATE_Offline;
                         break;
-                    case DrvRunState.cPowerOff:
+                    case DrvRunState.RUNSTATE_POWEROFF:
                         labelRunState.Text = Resources.STR_STATE_PowerOff;
                         break;
-                    case DrvRunState.cNotReady:
+                    case DrvRunState.RUNSTATE_POWERON:
                         labelRunState.Text = Resources.STR_NotReady;
                         break;
-                    case DrvRunState.cStandby:
+                    case DrvRunState.RUNSTATE_STANDBY:
                         labelRunState.Text = Resources.STR_STATE_Standby;
                         break;
-                    case DrvRunState.cPreRun:
+                    case DrvRunState.RUNSTATE_PRERUN:
                         labelRunState.Text = Resources.STR_STATE_Prepare;
                         break;
-                    case DrvRunState.cPrePrep:
+                    case DrvRunState.RUNSTATE_PREPARING:
                         labelRunState.Text = Resources.STR_STATE_Prepare;
                         break;
-                    case DrvRunState.cPostRun:
+                    case DrvRunState.RUNSTATE_POSTRUN:
                         labelRunState.Text = Resources.STR_STATE_Postrun;
                         break;
-                    case DrvRunState.cRun:
+                    case DrvRunState.RUNSTATE_RUN:
                         labelRunState.Text = Resources.STR_STATE_Running;
                         break;
-                    case DrvRunState.cStop:
+                    case DrvRunState.RUNSTATE_BREAK:
                         labelRunState.Text = Resources.STR_STATE_Break;
                         break;
-                    case DrvRunState.cInit:
+                    case DrvRunState.RUNSTATE_INITIALIZING:
                         labelRunState.Text = Resources.STR_STATE_Init;
                         break;
-                    case DrvRunState.cWaiting:
+                    case DrvRunState.RUNSTATE_WAITING:
                         labelRunState.Text = Resources.STR_STATE_Waiting;
                         break;
-                    case DrvRunState.cIdle:
+                    case DrvRunState.RUNSTATE_IDLE:
                         labelRunState.Text = Resources.STR_STATE_Idle;
                         break;
                 }
 
                 // The wash icon is disabled in the same states that block a wash in its click
                 // handler. Power off is also included here.
-                if ((m_StatusDataObject.DeviceStatus.RunState == DrvRunState.cOffLine) || (m_StatusDataObject.DeviceStatus.RunState == DrvRunState.cPowerOff) ||
-                    (m_StatusDataObject.DeviceStatus.RunState == DrvRunState.cPreRun) ||
-                    (m_StatusDataObject.DeviceStatus.RunState == DrvRunState.cRun))
+                if ((m_StatusDataObject.DeviceStatus.RunState == DrvRunState.RUNSTATE_OFFLINE) || (m_StatusDataObject.DeviceStatus.RunState == DrvRunState.RUNSTATE_POWEROFF) ||
+                    (m_StatusDataObject.DeviceStatus.RunState == DrvRunState.RUNSTATE_PRERUN) ||
+                    (m_StatusDataObject.DeviceStatus.RunState == DrvRunState.RUNSTATE_RUN))
                 {
                     pictureBoxInjWash30Sec.Enabled = false;
                 }
@@ -158,12 +157,12 @@ namespace PriviRex
 
                 // Errors take priority over warnings, and both take priority over the run-state
                 // colour. The short description replaces the state text.
-                if (m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.cErrors)
+                if (m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.ERRORSTATE_ERROR)
                 {
                     labelNotReadyState.Text = m_StatusDataObject.DeviceStatus.ErrorDescriptionShort;
                     labelNotReadyState.BackColor = System.Drawing.Color.Red;
                 }
-                else if (m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.cWarnings)
+                else if (m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.ERRORSTATE_WARNING)
                 {
                     labelNotReadyState.Text = m_StatusDataObject.DeviceStatus.ErrorDescriptionShort;
                     labelNotReadyState.BackColor = System.Drawing.Color.Yellow;
@@ -172,51 +171,51 @@ namespace PriviRex
                 {
                     switch (m_StatusDataObject.DeviceStatus.RunState)
                     {
-                        case DrvRunState.cOffLine:
+                        case DrvRunState.RUNSTATE_OFFLINE:
                             labelNotReadyState.Text = Resources.STR_STATE_Offline;
                             labelNotReadyState.BackColor = System.Drawing.Color.FromArgb(209, 215, 225);
                             break;
-                        case DrvRunState.cPowerOff:
+                        case DrvRunState.RUNSTATE_POWEROFF:
                             labelNotReadyState.Text = Resources.STR_STATE_PowerOff;
                             labelNotReadyState.BackColor = System.Drawing.Color.FromArgb(209, 215, 225);
                             break;
-                        case DrvRunState.cNotReady:
+                        case DrvRunState.RUNSTATE_POWERON:
                             labelNotReadyState.Text = Resources.STR_STATE_PowerOn;
                             labelNotReadyState.BackColor = System.Drawing.Color.Yellow;
                             break;
-                        case DrvRunState.cStandby:
+                        case DrvRunState.RUNSTATE_STANDBY:
                             labelNotReadyState.Text = Resources.STR_STATE_Standby;
                             labelNotReadyState.BackColor = System.Drawing.Color.FromArgb(209, 215, 225);
                             break;
-                        case DrvRunState.cPreRun:
+                        case DrvRunState.RUNSTATE_PRERUN:
                             labelNotReadyState.Text = Resources.STR_STATE_Prepare;
                             labelNotReadyState.BackColor = System.Drawing.Color.Magenta;
                             break;
-                        case DrvRunState.cPrePrep:
+                        case DrvRunState.RUNSTATE_PREPARING:
                             labelNotReadyState.Text = Resources.STR_STATE_Prepare;
                             labelNotReadyState.BackColor = System.Drawing.Color.Magenta;
                             break;
-                        case DrvRunState.cPostRun:
+                        case DrvRunState.RUNSTATE_POSTRUN:
                             labelNotReadyState.Text = Resources.STR_STATE_Postrun;
                             labelNotReadyState.BackColor = System.Drawing.Color.Blue;
                             break;
-                        case DrvRunState.cRun:
+                        case DrvRunState.RUNSTATE_RUN:
                             labelNotReadyState.Text = Resources.STR_STATE_Running;
                             labelNotReadyState.BackColor = System.Drawing.Color.Blue;
                             break;
-                        case DrvRunState.cStop:
+                        case DrvRunState.RUNSTATE_BREAK:
                             labelNotReadyState.Text = Resources.STR_STATE_Break;
                             labelNotReadyState.BackColor = System.Drawing.Color.Yellow;
                             break;
-                        case DrvRunState.cInit:
+                        case DrvRunState.RUNSTATE_INITIALIZING:
                             labelNotReadyState.Text = Resources.STR_STATE_Init;
                             labelNotReadyState.BackColor = System.Drawing.Color.Yellow;
                             break;
-                        case DrvRunState.cWaiting:
+                        case DrvRunState.RUNSTATE_WAITING:
                             labelNotReadyState.Text = Resources.STR_STATE_Waiting;
                             labelNotReadyState.BackColor = System.Drawing.Color.Yellow;
                             break;
-                        case DrvRunState.cIdle:
+                        case DrvRunState.RUNSTATE_IDLE:
                             labelNotReadyState.Text = Resources.STR_STATE_Ready;
                             labelNotReadyState.BackColor = System.Drawing.Color.Lime;
                             break;
@@ -453,8 +452,8 @@ namespace PriviRex
         {
             // On/off/standby commands are only sent while the device is neither offline nor
             // running.
-            bool bDeviceReady = ((m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cOffLine) &&
-                                    (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cRun));
+            bool bDeviceReady = ((m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_OFFLINE) &&
+                                    (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_RUN));
 
             if (DirectControl != null)
             {
@@ -484,8 +483,8 @@ namespace PriviRex
 
         private void pictureBoxControl_MouseEnter(object sender, EventArgs e)
         {
-            bool bDeviceReady = ((m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cOffLine) &&
-                                    (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cRun));
+            bool bDeviceReady = ((m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_OFFLINE) &&
+                                    (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_RUN));
             // When offline or running, the control gets no hand cursor and no state. m_state keeps
             // whatever MouseLeave last set.
             if (!bDeviceReady)
@@ -496,7 +495,7 @@ namespace PriviRex
             this.Cursor = System.Windows.Forms.Cursors.Hand;
 
             // An error state always offers force off, whatever the on/off/standby value says.
-            if (m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.cErrors)
+            if (m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.ERRORSTATE_ERROR)
             {
                 toolTip_OnOffControl.SetToolTip(pictureBoxControl, Resources.STR_TurnDeviceOff_FOFF);
                 pictureBoxControl.Image = Resources.defaultPic;
@@ -549,8 +548,8 @@ namespace PriviRex
         {
             // The same readiness rule as the on/off icon: no control dialog while offline or
             // running.
-            bool bDeviceReady = ((m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cOffLine) &&
-                                    (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cRun));
+            bool bDeviceReady = ((m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_OFFLINE) &&
+                                    (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_RUN));
 
             if (!bDeviceReady)
             {
@@ -687,9 +686,9 @@ namespace PriviRex
         {
             // The wash is blocked while offline, in pre-run or while running. The same three
             // states disable the icon in SetDeviceStatus, so the guard and the icon stay in step.
-            bool bDeviceReady = m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cOffLine &&
-                                m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cPreRun &&
-                                m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cRun;
+            bool bDeviceReady = m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_OFFLINE &&
+                                m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_PRERUN &&
+                                m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_RUN;
 
             // DirectControl has no subscribers until the host attaches one. Raising it while null
             // would throw.
@@ -793,8 +792,8 @@ namespace PriviRex
             // The control, wash and not-ready items share one rule. They need a DirectControl
             // subscriber and a device that is neither offline nor running. Settings is always
             // available.
-            bool bDeviceAvailable = (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cOffLine) &&
-                                      (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.cRun);
+            bool bDeviceAvailable = (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_OFFLINE) &&
+                                      (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_RUN);
             if ((DirectControl == null) || (!bDeviceAvailable))
             {
                 toolStripMenuItem_Control.Enabled = false;

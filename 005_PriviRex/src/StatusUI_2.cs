@@ -134,7 +134,7 @@ namespace PriviRex
             this.labelErrorState = new Label();
             this.labelDeviceName = new Label();
             this.panelStatus.SuspendLayout();
-            this.pictureBoxControl.BeginInit();
+            ((ISupportInitialize)this.pictureBoxControl).BeginInit();
             base.SuspendLayout();
             resources.ApplyResources(this.panelStatus, "panelStatus");
             this.panelStatus.Controls.Add(this.pictureBoxControl);
@@ -371,7 +371,7 @@ namespace PriviRex
             base.Name = "StatusUI_2";
             this.panelStatus.ResumeLayout(false);
             this.panelStatus.PerformLayout();
-            this.pictureBoxControl.EndInit();
+            ((ISupportInitialize)this.pictureBoxControl).EndInit();
             base.ResumeLayout(false);
         }
 
@@ -535,7 +535,7 @@ namespace PriviRex
             PumpStatusDataObject.SetXMLData(ref this.m_StatusDataObject, xmlStatus);
             // A disconnected device shows offline, the error text in red, and a dash in every
             // reading. The device's last numbers are not left on screen.
-            if (this.m_StatusDataObject.DeviceStatus.RunState == DrvRunState.NotConnected)
+            if (this.m_StatusDataObject.DeviceStatus.RunState == DrvRunState.RUNSTATE_OFFLINE)
             {
                 this.labelRunState.Text = Properties.Resources.STR_STATE_Offline;
                 this.labelRunState.BackColor = Color.FromArgb(0xd1, 0xd7, 0xe1);
@@ -564,57 +564,57 @@ namespace PriviRex
             {
                 switch (this.m_StatusDataObject.DeviceStatus.RunState)
                 {
-                    case DrvRunState.NotConnected:
+                    case DrvRunState.RUNSTATE_OFFLINE:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Offline;
                         this.labelRunState.BackColor = Color.FromArgb(0xd1, 0xd7, 0xe1);
                         break;
 
-                    case DrvRunState.PowerOff:
+                    case DrvRunState.RUNSTATE_POWEROFF:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_PowerOff;
                         this.labelRunState.BackColor = Color.FromArgb(0xd1, 0xd7, 0xe1);
                         break;
 
-                    case DrvRunState.PowerOn:
+                    case DrvRunState.RUNSTATE_POWERON:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_PowerOn;
                         this.labelRunState.BackColor = Color.Lime;
                         break;
 
-                    case DrvRunState.Standby:
+                    case DrvRunState.RUNSTATE_STANDBY:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Standby;
                         this.labelRunState.BackColor = Color.FromArgb(0xd1, 0xd7, 0xe1);
                         break;
 
-                    case DrvRunState.Ready:
+                    case DrvRunState.RUNSTATE_IDLE:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Idle;
                         this.labelRunState.BackColor = Color.Lime;
                         break;
 
-                    case DrvRunState.Preparation:
+                    case DrvRunState.RUNSTATE_PREPARING:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Prepare;
                         this.labelRunState.BackColor = Color.Pink;
                         break;
 
-                    case DrvRunState.Postrun:
+                    case DrvRunState.RUNSTATE_POSTRUN:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Postrun;
                         this.labelRunState.BackColor = Color.Blue;
                         break;
 
-                    case DrvRunState.Run:
+                    case DrvRunState.RUNSTATE_RUN:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Running;
                         this.labelRunState.BackColor = Color.Blue;
                         break;
 
-                    case DrvRunState.Waiting:
+                    case DrvRunState.RUNSTATE_BREAK:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Break;
                         this.labelRunState.BackColor = Color.Lime;
                         break;
 
-                    case DrvRunState.Init:
+                    case DrvRunState.RUNSTATE_INITIALIZING:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Init;
                         this.labelRunState.BackColor = Color.Lime;
                         break;
 
-                    case DrvRunState.Remote:
+                    case DrvRunState.RUNSTATE_WAITING:
                         this.labelRunState.Text = Properties.Resources.STR_STATE_Waiting;
                         this.labelRunState.BackColor = Color.Lime;
                         break;
@@ -623,24 +623,24 @@ namespace PriviRex
                 // from the previous update.
                 switch (this.m_StatusDataObject.DeviceStatus.ErrorState)
                 {
-                    case ERRORSTATE.Error:
+                    case ERRORSTATE.ERRORSTATE_ERROR:
                         this.labelErrorState.Text = this.m_StatusDataObject.DeviceStatus.ErrorText;
                         this.labelErrorState.BackColor = Color.Red;
                         break;
 
-                    case ERRORSTATE.NOERROR:
+                    case ERRORSTATE.ERRORSTATE_NOERROR:
                         this.labelErrorState.Text = "";
                         this.labelErrorState.BackColor = Color.FromArgb(0xd1, 0xd7, 0xe1);
                         break;
 
-                    case ERRORSTATE.WARNING:
+                    case ERRORSTATE.ERRORSTATE_WARNING:
                         this.labelErrorState.Text = this.m_StatusDataObject.DeviceStatus.ErrorDescriptionShort;
                         this.labelErrorState.BackColor = Color.Yellow;
                         break;
                 }
                 // An error takes over the not-ready label with the short description in red. The
                 // run state is shown there only when there is no error.
-                if (this.m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.Error)
+                if (this.m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.ERRORSTATE_ERROR)
                 {
                     this.labelNotReadyState.Text = this.m_StatusDataObject.DeviceStatus.ErrorDescriptionShort;
                     this.labelNotReadyState.BackColor = Color.Red;
@@ -649,57 +649,57 @@ namespace PriviRex
                 {
                     switch (this.m_StatusDataObject.DeviceStatus.RunState)
                     {
-                        case DrvRunState.NotConnected:
+                        case DrvRunState.RUNSTATE_OFFLINE:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Offline;
                             this.labelNotReadyState.BackColor = Color.FromArgb(0xd1, 0xd7, 0xe1);
                             break;
 
-                        case DrvRunState.PowerOff:
+                        case DrvRunState.RUNSTATE_POWEROFF:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_PowerOff;
                             this.labelNotReadyState.BackColor = Color.FromArgb(0xd1, 0xd7, 0xe1);
                             break;
 
-                        case DrvRunState.PowerOn:
+                        case DrvRunState.RUNSTATE_POWERON:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_PowerOn;
                             this.labelNotReadyState.BackColor = Color.Yellow;
                             break;
 
-                        case DrvRunState.Standby:
+                        case DrvRunState.RUNSTATE_STANDBY:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Standby;
                             this.labelNotReadyState.BackColor = Color.FromArgb(0xd1, 0xd7, 0xe1);
                             break;
 
-                        case DrvRunState.Ready:
+                        case DrvRunState.RUNSTATE_IDLE:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Ready;
                             this.labelNotReadyState.BackColor = Color.Lime;
                             break;
 
-                        case DrvRunState.Preparation:
+                        case DrvRunState.RUNSTATE_PREPARING:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Prepare;
                             this.labelNotReadyState.BackColor = Color.Blue;
                             break;
 
-                        case DrvRunState.Postrun:
+                        case DrvRunState.RUNSTATE_POSTRUN:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Postrun;
                             this.labelNotReadyState.BackColor = Color.Blue;
                             break;
 
-                        case DrvRunState.Run:
+                        case DrvRunState.RUNSTATE_RUN:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Running;
                             this.labelNotReadyState.BackColor = Color.Blue;
                             break;
 
-                        case DrvRunState.Waiting:
+                        case DrvRunState.RUNSTATE_BREAK:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Break;
                             this.labelNotReadyState.BackColor = Color.Yellow;
                             break;
 
-                        case DrvRunState.Init:
+                        case DrvRunState.RUNSTATE_INITIALIZING:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Init;
                             this.labelNotReadyState.BackColor = Color.Yellow;
                             break;
 
-                        case DrvRunState.Remote:
+                        case DrvRunState.RUNSTATE_WAITING:
                             this.labelNotReadyState.Text = Properties.Resources.STR_STATE_Waiting;
                             this.labelNotReadyState.BackColor = Color.Yellow;
                             break;
@@ -758,7 +758,7 @@ namespace PriviRex
         /// </summary>
         private void pictureBoxControl_MouseEnter(object sender, EventArgs e)
         {
-            if (this.m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.Error)
+            if (this.m_StatusDataObject.DeviceStatus.ErrorState == ERRORSTATE.ERRORSTATE_ERROR)
             {
                 this.pictureBoxControl.Image = Properties.Resources.defaultPic;
                 this.m_state = State.off;
@@ -769,25 +769,25 @@ namespace PriviRex
                 // Powered-off, connecting and transitional states offer nothing.
                 switch (this.m_StatusDataObject.DeviceStatus.RunState)
                 {
-                    case DrvRunState.NotConnected:
-                    case DrvRunState.PowerOff:
-                    case DrvRunState.PowerOn:
-                    case DrvRunState.Preparation:
-                    case DrvRunState.Init:
+                    case DrvRunState.RUNSTATE_OFFLINE:
+                    case DrvRunState.RUNSTATE_POWEROFF:
+                    case DrvRunState.RUNSTATE_POWERON:
+                    case DrvRunState.RUNSTATE_PREPARING:
+                    case DrvRunState.RUNSTATE_INITIALIZING:
                         this.pictureBoxControl.Image = Properties.Resources.defaultPic;
                         this.m_state = State.off;
                         break;
 
-                    case DrvRunState.Standby:
+                    case DrvRunState.RUNSTATE_STANDBY:
                         this.pictureBoxControl.Image = Properties.Resources.onPic;
                         this.m_state = State.on;
                         break;
 
-                    case DrvRunState.Ready:
-                    case DrvRunState.Postrun:
-                    case DrvRunState.Run:
-                    case DrvRunState.Waiting:
-                    case DrvRunState.Remote:
+                    case DrvRunState.RUNSTATE_IDLE:
+                    case DrvRunState.RUNSTATE_POSTRUN:
+                    case DrvRunState.RUNSTATE_RUN:
+                    case DrvRunState.RUNSTATE_BREAK:
+                    case DrvRunState.RUNSTATE_WAITING:
                         this.pictureBoxControl.Image = Properties.Resources.standbyPic;
                         this.m_state = State.standby;
                         break;

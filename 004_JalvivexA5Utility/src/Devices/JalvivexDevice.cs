@@ -75,7 +75,7 @@ namespace Jalvivex.A5.Utility.Devices
                 }
                 // Connected is taken from the device run state, not the Connect result, so a link
                 // with no attached device still counts as disconnected.
-                Connected = (iJalvivex.DeviceStatus.DeviceRunState == Jalvivex.A5.Objects.DevRunState.template_notattached) ? false : true;
+                Connected = (iJalvivex.DeviceStatus.DeviceRunState == Jalvivex.A5.Objects.DevRunState.rsOFFLINE) ? false : true;
                 // On success the result is "firmware:serial".
                 return (Connected) ? iJalvivex.DeviceConfig.sFwVersion + ":" + iJalvivex.DeviceConfig.SerialNumber : "not connected";
             }

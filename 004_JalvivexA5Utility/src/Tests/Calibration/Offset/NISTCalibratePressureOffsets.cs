@@ -63,7 +63,7 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Offset
             bool Success = true;
             string Response = "";
 
-            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand(cmd + " " + String.Format("{0}", iPressureMillibar)), out Response);
+            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand(cmd + " " + String.Format("{0}", iPressureMillibar)), ref Response);
             if (!Response.Contains("OK"))
             {
                 Success = false;

@@ -54,28 +54,28 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Offset
             string Response = "";
             // The average is formatted as a double, so it can carry a fractional part; for
             // example, 10 readings summing to 12345 send 1234.5.
-            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("crpo " + String.Format("{0}", pressure / count)), out Response);
+            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("crpo " + String.Format("{0}", pressure / count)), ref Response);
             if (!Response.Contains("OK"))
             {
                 Finish_Failed(this.TestName + Response);
                 return false;
             }
 
-            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("cbpo " + String.Format("{0}", pressure / count)), out Response);
+            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("cbpo " + String.Format("{0}", pressure / count)), ref Response);
             if (!Response.Contains("OK"))
             {
                 Finish_Failed(this.TestName + Response);
                 return false;
             }
 
-            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("cnpo " + String.Format("{0}", pressure / count)), out Response);
+            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("cnpo " + String.Format("{0}", pressure / count)), ref Response);
             if (!Response.Contains("OK"))
             {
                 Finish_Failed(this.TestName + Response);
                 return false;
             }
 
-            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("cspo " + String.Format("{0}", pressure / count)), out Response);
+            JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("cspo " + String.Format("{0}", pressure / count)), ref Response);
             if (!Response.Contains("OK"))
             {
                 Finish_Failed(this.TestName + Response);
@@ -85,7 +85,7 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Offset
             // The aux offset command is only sent when that sensor option is installed.
             if (JalvivexPump.iJalvivex.DeviceConfig.cInstalledOptions.AuxPresSensor)
             {
-                JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("capo " + String.Format("{0}", pressure / count)), out Response);
+                JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("capo " + String.Format("{0}", pressure / count)), ref Response);
                 if (!Response.Contains("OK"))
                 {
                     Finish_Failed(this.TestName + Response);

@@ -24,14 +24,14 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Span
 
       // Each span command must reply with a response containing "OK"; the first failure stops the
       // sequence before the config is uploaded.
-      JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("crps " + String.Format("{0}", Pressure)), out Response);
+      JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("crps " + String.Format("{0}", Pressure)), ref Response);
       if (!Response.Contains("OK"))
       {
         Finish_Failed(this.TestName + Response);
         return;
       }
 
-      JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("cnps " + String.Format("{0}", Pressure)), out Response);
+      JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("cnps " + String.Format("{0}", Pressure)), ref Response);
       if (!Response.Contains("OK"))
       {
         Finish_Failed(this.TestName + Response);
@@ -41,7 +41,7 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Span
       // The aux span is only sent when that sensor option is installed.
       if (JalvivexPump.iJalvivex.DeviceConfig.cInstalledOptions.AuxPresSensor)
       {
-        JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("caps " + String.Format("{0}", Pressure)), out Response);
+        JalvivexPump.iJalvivex.SubmitQuery(new TextCommand("caps " + String.Format("{0}", Pressure)), ref Response);
         if (!Response.Contains("OK"))
         {
           Finish_Failed(this.TestName + Response);
