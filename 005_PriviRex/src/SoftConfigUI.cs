@@ -107,11 +107,12 @@ namespace PriviRex
 
             public void SetConnectionInfo(IRCConnectionInfo ConnectionInfo)
             {
+                this.m_ConfigDataObject.ConnectConfig.ComPort = ConnectionInfo.Address;
             }
 
             /// <summary>
             /// Reports a dedicated RS232 link on the configured COM port with no sub-address; the
-            /// port comes from the last SetConfigSettings or GetConfigSettings, otherwise the
+            /// port comes from the last SetConnectionInfo or SetConfigSettings, otherwise the
             /// default config.
             /// </summary>
             public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
