@@ -89,14 +89,12 @@ namespace Jalvivex.A5.Utility
 
         /// <summary>
         /// The pressure calibrations need the external reference sensor; without it the warning
-        /// shows and their groups are disabled.
+        /// shows.
         /// </summary>
         private void NISTCalibrationPageUpdate()
         {
             bool bExtSensor = JalvivexPump.iJalvivex.DeviceStatus.ExtPresPresent != 0;
             labelNoExtSensor.Visible = !bExtSensor;
-            groupBoxNISTPressureOffset.Enabled = bExtSensor;
-            groupBoxNISTPressureSpan.Enabled = bExtSensor;
         }
 
         /// <summary>

@@ -1,13 +1,8 @@
-using System.IO;
-
 namespace Jalvivex.Utilities.IO_Utilities
 {
-    /// <summary>Path helper; the namespace is imported by the Utility's calibration tests.</summary>
-    internal static class PathUtil
+    /// <summary>The Utility's calibration procedures import this namespace and use nothing in it; this
+    /// type only makes the namespace exist.</summary>
+    internal static class IO_UtilitiesNamespace
     {
-        internal static string EnsureTrailingSeparator(string dir)
-        {
-            return dir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? dir : dir + Path.DirectorySeparatorChar;
-        }
     }
 }

@@ -23,6 +23,7 @@ namespace Jalvivex.Stubs.A5Device
         public readonly object Sync = new object();
         const string Firmware = "A5.3.12";
         const int SpanOne = 10000, BufPoints = 10, MaxBufs = 50;
+        const double ResidualBar = 30, LeakBarPerSec = 2;   // sealed system: leaks down at this rate, settles at the residual
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
         readonly string serial;
@@ -132,10 +133,10 @@ namespace Jalvivex.Stubs.A5Device
                 DateTime now = DateTime.Now;
                 if (valve && now >= valveOffAt) { valve = false; valveOffAt = DateTime.MaxValue; }
                 supplyTrue = Approach(supplyTrue, valve ? P(57) : 0, 0.5, dt);
-                foreach (Zone z in zones)
+                foreach (Zone z in zones.Reverse())   // bp first: one fluid path, an idle pp sensor reads bp's system pressure
                 {
-                    double off = z.Pres ? (z == bp && valve ? supplyTrue : 0) : T(25);
-                    z.True = Approach(z.True, z.On ? Unsense(z.Sensor, Setpt(z)) : off, z.On ? 0.7 : 2.0, dt);
+                    double off = !z.Pres ? T(25) : z == pp ? bp.True : valve ? supplyTrue : Math.Max(Math.Min(z.True, P(ResidualBar)), z.True - P(LeakBarPerSec) * dt);
+                    z.True = z.On ? Approach(z.True, Unsense(z.Sensor, Setpt(z)), 0.7, dt) : z.Pres && (z == pp || !valve) ? off : Approach(z.True, off, 0.5, dt);
                     int cap = C(z.Pid, 5) == 0 ? int.MaxValue : C(z.Pid, 5);
                     z.SumErr = z.On ? Math.Max(-cap, Math.Min(cap, z.SumErr + (Setpt(z) - Act(z)) * dt)) : 0;
                 }
@@ -263,13 +264,13 @@ namespace Jalvivex.Stubs.A5Device
                     case "tvon":
                         if (a.Length > 0) { valve = true; valveOffAt = DateTime.Now.AddMinutes(DevConvUtils.ConvTime2Min(Num(a[0], 0))); }
                         return Join(tag, valve && valveOffAt != DateTime.MaxValue ? Min((valveOffAt - DateTime.Now).TotalMinutes) : 0);
-                    case "ppon": pp.On = true; return tag + ",OK";
+                    case "ppon": pp.On = true; state = 1; return tag + ",OK";
                     case "ppof": pp.On = false; return tag + ",OK";
-                    case "nzon": nz.On = true; return tag + ",OK";
+                    case "nzon": nz.On = true; state = 1; return tag + ",OK";
                     case "nzof": nz.On = false; return tag + ",OK";
-                    case "chon": ch.On = true; return tag + ",OK";
+                    case "chon": ch.On = true; state = 1; return tag + ",OK";
                     case "chof": ch.On = false; return tag + ",OK";
-                    case "bpon": bp.On = true; return tag + ",OK";
+                    case "bpon": bp.On = true; state = 1; return tag + ",OK";
                     case "bpof": bp.On = false; return tag + ",OK";
                     case "strt": StartRun(); return tag + ",OK";
                     case "stop": EndRun(); return tag + ",OK";
@@ -315,7 +316,7 @@ namespace Jalvivex.Stubs.A5Device
                     case "crps": return CalSpan("rpsc", bp.True, a, 21);
                     case "cbps": return CalSpan("bpsc", bp.True, a, 20);
                     case "cnps": return CalSpan("ppsc", pp.True, a, 30);
-                    case "caps": return CalSpan("spsc", supplyTrue, a, 22);
+                    case "caps": return CalSpan("apsc", bp.True, a, 23);
                 }
                 if (cfg.ContainsKey(name))
                 {

@@ -130,12 +130,11 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Offset
 			else
 			{
 
-					// The result of Cals is ignored, so this returns true even when a command
-					// fails. Cal has already called Finish_Failed in that case.
-					Cals("crpo");
+					// A rejected offset has already failed the test in Cal, so it is not reported
+					// as completed.
+					bSuccessful = Cals("crpo");
 					JalvivexPump.iJalvivex.UploadInstConfig();
-					Test_Status = "Reference Pressure Offset Completed";
-					bSuccessful = true;
+					if (bSuccessful) Test_Status = "Reference Pressure Offset Completed";
 		
 
 			}
