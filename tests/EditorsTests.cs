@@ -6,6 +6,8 @@ using Jalvivex.A5.Editors;
 using Jalvivex.A5.Objects;
 using Xunit;
 
+using static Jalvivex.Tests.Ui;
+
 namespace Jalvivex.Tests
 {
     /// <summary>
@@ -14,23 +16,6 @@ namespace Jalvivex.Tests
     /// </summary>
     public class EditorsTests
     {
-        // WinForms wants one STA thread for a form's whole life.
-        private static void OnSta(Action body)
-        {
-            Exception error = null;
-            Thread t = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null)
-                ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
         // Shows the dialog modally, lets the user act once it is up, and returns its result.
         private static DialogResult ShowAndDo(Form form, Action<Form> user)
         {

@@ -16,6 +16,8 @@ using Jalvivex.A5.Objects;
 using PriviRex;
 using Xunit;
 
+using static Jalvivex.Tests.Ui;
+
 namespace Jalvivex.Tests
 {
     /// <summary>
@@ -25,21 +27,6 @@ namespace Jalvivex.Tests
     /// </summary>
     public class PriviRexJobsTests
     {
-        private static void OnSta(Action body)
-        {
-            Exception error = null;
-            Thread t = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            if (!t.Join(60000)) throw new TimeoutException("UI job did not finish");
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true)[0];
-        }
-
         private static string DefaultConfig()
         {
             new ConfigIF().GetDefaultConfigSettings(out string xml);

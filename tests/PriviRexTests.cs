@@ -11,6 +11,8 @@ using Agilent.RapidControl.ResourceInterfaces;
 using PriviRex;
 using Xunit;
 
+using static Jalvivex.Tests.Ui;
+
 namespace Jalvivex.Tests
 {
     /// <summary>
@@ -19,16 +21,6 @@ namespace Jalvivex.Tests
     /// </summary>
     public class PriviRexTests
     {
-        private static void OnSta(Action body)
-        {
-            Exception error = null;
-            Thread t = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null)
-                ExceptionDispatchInfo.Capture(error).Throw();
-        }
 
         [Fact]
         public void HostCreatesEveryPluginClass_ResourcesLoad()

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using Jalvivex.A5.Utility;
 using Xunit;
 
+using static Jalvivex.Tests.Ui;
+
 namespace Jalvivex.Tests
 {
     /// <summary>
@@ -18,17 +20,6 @@ namespace Jalvivex.Tests
         private static T Get<T>(JalvivexUtility form, string field)
         {
             return (T)typeof(JalvivexUtility).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void OnStaThread(Action body)
-        {
-            Exception error = null;
-            Thread t = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (error != null)
-                ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         private static void Type(JalvivexUtility form, string text)
@@ -45,7 +36,7 @@ namespace Jalvivex.Tests
         [Fact]
         public void OpensWithUserTabsAndThePasswordAddsTheRestrictedOnes()
         {
-            OnStaThread(() =>
+            OnSta(() =>
             {
                 using (JalvivexUtility form = new JalvivexUtility())
                 {
