@@ -155,7 +155,8 @@ namespace Jalvivex.Stubs.A5Device
         {
             switch (chn)
             {
-                case 0: return Act(pp); case 1: return Act(nz); case 2: return Act(ch); case 3: return AuxAct;
+                case 0: return Act(pp); case 3: return AuxAct;
+                case 1: return Act(nz) / 100; case 2: return Act(ch) / 100;   // temperature traces: tenths of a degree (the driver's slope 0.1)
                 case 4: return (int)motorSet; case 5: return Pid(nz)[2]; case 6: return Pid(ch)[2];
                 case 7: return Act(bp); case 8: return RefAct; case 9: return RefAct - Act(bp);
                 case 10: return (int)Math.Round(rpmDemand); case 11: return (int)Math.Round(rpmAct);
