@@ -169,18 +169,12 @@ namespace Jalvivex.A5.Utility
 
         private void cmdAdjChillerTemp_Click(object sender, EventArgs e)
         {
-            AdjustChillerTempTest test = new AdjustChillerTempTest(AgilentPump, JalvivexPump);
-            test.MeasuredTemp = (double)nMeasuredTemp.Value;
-            CurrentRunningTest = test;
-            CurrentRunningTest.Start();
+            NISTCalibrateChillerTemp((double)nMeasuredTemp.Value);
         }
 
         private void cmdAdjNozzleTemp_Click(object sender, EventArgs e)
         {
-            AdjustNozzleTempTest test = new AdjustNozzleTempTest(AgilentPump, JalvivexPump);
-            test.MeasuredTemp = (double)nMeasuredTemp.Value;
-            CurrentRunningTest = test;
-            CurrentRunningTest.Start();
+            NISTCalibrateBPRTemp((double)nMeasuredTemp.Value);
         }
 
         private void btnAdjustAllPresOffsets_Click(object sender, EventArgs e)
