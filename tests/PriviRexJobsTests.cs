@@ -224,18 +224,36 @@ namespace Jalvivex.Tests
                 generic.DirectControl += id => sent.Add(id);
                 generic.SetConfigSettings(DefaultConfig());
 
+                generic.GetAllItems(out IRCGenericItemBase[] first);
                 generic.GetAllItems(out IRCGenericItemBase[] items);
+                Assert.Equal(first.Select(i => i.ID), items.Select(i => i.ID));
                 foreach (IRCGenericItemAction action in items.OfType<IRCGenericItemAction>())
                     action.Execute();
                 Assert.Equal(new[] { "TogggleDeviceOnOffID", "ResetCommandID", "InjWash30SecID" }, sent);
 
+                generic.GetItem("ControlID", out IRCGenericItemBase control);
+                generic.GetItem("ResetCommandID", out IRCGenericItemBase reset);
+                generic.GetItem("NoSuchID", out IRCGenericItemBase unknown);
+                Assert.IsAssignableFrom<IRCGenericItemUI>(control);
+                Assert.IsAssignableFrom<IRCGenericItemAction>(reset);
+                Assert.Null(unknown);
+
+                // The host hands the status to every item that takes it; the control item follows it.
+                ((IRCGenericItemUI)control).Changed += () => { };
+                foreach (IRCGenericItemStatus item in items.OfType<IRCGenericItemStatus>())
+                    item.SetDeviceStatus(StatusXml(new Status { RunState = DrvRunState.RUNSTATE_STANDBY, OnOffStandby = -1 }));
+                Assert.False(control.Enabled);
+                foreach (IRCGenericItemStatus item in items.OfType<IRCGenericItemStatus>())
+                    item.SetDeviceStatus(StatusXml(new Status { RunState = DrvRunState.RUNSTATE_IDLE, OnOffStandby = 1 }));
+                Assert.True(control.Enabled);
+
                 using (Form details = new Form())
                 {
-                    Control pane = (Control)items.OfType<IRCGenericItemUI>().Single().CreateControl();
+                    Control pane = (Control)((IRCGenericItemUI)control).CreateControl();
                     details.Controls.Add(pane);
                     details.Show();
                     Assert.IsType<PriviRex.ControlUserControl>(pane);
-                    Assert.True(Find<RadioButton>(pane, "rbOn").Visible);
+                    Assert.True(Find<RadioButton>(pane, "rbOn").Checked);
                 }
             });
         }

@@ -56,6 +56,7 @@ namespace PriviRex
             // On hardware that does not report true, the list stays as it is. On a fresh instance
             // that means an empty array.
             if (bIsRevX == true){
+                actionsList.Clear();
                 // The UI helper comes first and gets this instance. The three actions follow, each
                 // with an ID string that GenericItemAction later forwards unchanged.
                 actionsList.Add(new RCGenericItemUIHelper(this));
@@ -75,7 +76,7 @@ namespace PriviRex
             genericItem = null;
 
 
-            foreach (RCGenericItemActionHelper item in actionsList)
+            foreach (IRCGenericItemBase item in actionsList)
             {
                 if (identifier == item.ID)
                 {

@@ -8,7 +8,7 @@ namespace PriviRex
     /// Details-panel item for the pump control; it keeps the last parsed status so the panel can be
     /// filled from it and Enabled can follow the run state.
     /// </summary>
-    class RCGenericItemUIHelper : IRCGenericItemUI 
+    class RCGenericItemUIHelper : IRCGenericItemUI, IRCGenericItemStatus
     {
         GenericIF m_GenericIF;
 		ControlUserControl controlUserControl = new ControlUserControl();
