@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
+using Jalvivex.A5.Driver;
 using Jalvivex.A5.Editors;
 using Jalvivex.A5.Utility;
 using Jalvivex.A5.Utility.Devices;
@@ -73,6 +74,7 @@ namespace Jalvivex.Tests
                 connect.Checked = false;
                 Assert.Equal("", F<TextBox>("edJalvivexDevice").Text);
                 Assert.False(u.A5.iJalvivex.IsOperational());
+                Assert.False(u.A5.Connected);
                 Assert.True(u.Pump(() => F<Label>("lblError").Text == "Not Connected", 5), F<Label>("lblError").Text);
 
                 // With no port picked the box unchecks itself.
@@ -137,6 +139,10 @@ namespace Jalvivex.Tests
                 Near(Unit("bp"), F<TextBox>("txtBoosterPresAct").Text, 3);
                 foreach (string led in new[] { "BPRLED", "NozzleLED", "ChillerLED", "BoosterLED", "ValveLED" })
                     Assert.Equal(0, u.Led(led));
+                // Without the Bertha option full BPR travel is 12800 steps: 3000 is 23.4%.
+                string reply = "";
+                u.A5.iJalvivex.SubmitQuery(new TextCommand("goto 3000"), ref reply);
+                Assert.True(u.Pump(() => F<Label>("lblNozzlePos").Text.EndsWith(" 23.4%"), 5), F<Label>("lblNozzlePos").Text);
 
                 Button valve = F<Button>("btnTVON");
                 Assert.Equal("Valve On", valve.Text);

@@ -266,7 +266,7 @@ namespace Jalvivex.A5.Utility
             {
                 // Example: a position of 6400 gives 50% and 6400*144*0.00015625 = 144.0 lbF. Both
                 // scales give the same force at the same fraction of travel.
-                BprPercentage = string.Format("   {0:f1}%", JalvivexPump.iJalvivex.DeviceStatus.MotorPosActual * 100 / 12800);
+                BprPercentage = string.Format("   {0:f1}%", JalvivexPump.iJalvivex.DeviceStatus.MotorPosActual * 100.0 / 12800);
                 if (bCalcBprForce)
                     BprPercentage += string.Format("   {0:f1} lbF", JalvivexPump.iJalvivex.DeviceStatus.MotorPosActual * 144 * 0.000156250);
             }

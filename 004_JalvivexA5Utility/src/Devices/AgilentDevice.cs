@@ -156,6 +156,7 @@ namespace Jalvivex.A5.Utility.Devices
                 iAgilent.ErrorOccurred -= ErrorOccurred;
                 iAgilent.ConfigurationChanged -= ConfigurationChanged;
                 iAgilent.Disconnect();
+                Connected = false;
             }
         }
 

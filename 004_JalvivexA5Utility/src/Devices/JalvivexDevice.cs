@@ -86,6 +86,7 @@ namespace Jalvivex.A5.Utility.Devices
             if (Connected)
             {
                 iJalvivex.Disconnect();
+                Connected = false;
             }
         }
 
