@@ -101,7 +101,7 @@ namespace Jalvivex.Tests
             // Init_Hold (0x20) is never logged; a new ADC error bit (0x10) is, once.
             m = Ev.Mark; dm = Dev.Mark;
             Dev.Send("error 0x20");
-            Assert.True(Dev.WaitLine(l => l.StartsWith("< hwst ") && l.EndsWith("HWRSP,32,0"), dm, 5000));
+            Assert.True(Dev.WaitLine(l => l.StartsWith("< hwst ") && l.EndsWith("HWRSP,20,0"), dm, 5000));
             int afterHold = Ev.Mark;
             Assert.NotNull(Ev.WaitFor(e => e.Kind == "SendActual" && e.Id == 1, 5000, afterHold));
             Dev.Send("error 0x30");

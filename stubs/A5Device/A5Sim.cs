@@ -228,7 +228,7 @@ namespace Jalvivex.Stubs.A5Device
                     case "id": return Join("IDRSP", 512, 1, 3, 3, DevConvUtils.ConvertToLogTime(new DateTime(2014, 5, 1)), serial);
                     case "sid": return "SIDRSP,OK";
                     case "stat": return Join("STATRSP", inRun ? 1 : 0, RunTime, SysReady() ? 1 : 0, state, valve ? 1 : 0);
-                    case "hwst": return Join("HWRSP", hwErr, hwErr2);
+                    case "hwst": return Join("HWRSP", hwErr.ToString("X"), hwErr2.ToString("X"));
                     case "ppac": return Join(tag, Setpt(pp), Act(pp), ZoneReady(pp) ? 1 : 0, pp.On ? 1 : 0);
                     case "nzac": return Join(tag, Setpt(nz), Act(nz), ZoneReady(nz) ? 1 : 0, nz.On ? 1 : 0);
                     case "chac": return Join(tag, Setpt(ch), Act(ch), ZoneReady(ch) ? 1 : 0, ch.On ? 1 : 0);

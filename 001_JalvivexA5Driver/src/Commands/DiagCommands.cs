@@ -52,12 +52,11 @@ namespace Jalvivex.A5.Driver.Commands
       // bit 29- Pump Flow Switch Low
 
       if (parts.Length > 1)
-          lHwErrorMask = Convert.ToUInt32(parts[1]);
+          lHwErrorMask = Convert.ToUInt32(parts[1], 16);
 
-      // Convert.ToUInt32 reads decimal text. A hex string containing letters throws a
-      // FormatException.
+      // Convert.ToUInt32 with base 16 reads hex text, including the letters A-F.
       if (parts.Length > 2)
-          lHwErrorMask2 = Convert.ToUInt32(parts[2]);
+          lHwErrorMask2 = Convert.ToUInt32(parts[2], 16);
     }
     public UInt32 HwErrorMask
     {
