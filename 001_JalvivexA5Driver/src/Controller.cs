@@ -52,7 +52,7 @@ namespace Jalvivex.A5.Driver {
         /// True if the connection is operational.
         /// </summary>
         public bool IsOperational {
-            get { return connected && connection.IsOnline(); }
+            get { return connected && connection != null && connection.IsOnline(); }
         }
 
         /// <summary>
