@@ -40,7 +40,7 @@ namespace Jalvivex.A5.Editors
             {
                 cbxComPort.Items.Add(ConfigObj.ComPort);
             }
-            cbxComPort.SelectedText = ConfigObj.ComPort;
+            cbxComPort.SelectedItem = ConfigObj.ComPort;
         }
 
         public String ExtractCookie()
