@@ -123,6 +123,19 @@ namespace Jalvivex.Tests
                 Assert.Equal("true", binPump.Cells[0].Value);
                 string pump = u.Stand.Status().Split(' ').First(w => w.StartsWith("agilent="));
                 Near(double.Parse(pump.Substring(8, pump.Length - 11)), (string)binPump.Cells[2].Value, 5);
+
+                // Where the culture writes a decimal comma, the pump's reply is still read right.
+                string reply = "";
+                u.A5.iJalvivex.SubmitQuery(new TextCommand("tvon 180000"), ref reply);
+                AgilentDevice agilent = F<AgilentDevice>("AgilentPump");
+                Assert.True(u.Pump(() => agilent.ReadAgilentPumpPressure() > 10, 10), "no system pressure");
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                double read;
+                try { read = agilent.ReadAgilentPumpPressure(); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+                u.A5.iJalvivex.SubmitQuery(new TextCommand("voff"), ref reply);
+                Assert.InRange(read, 10, 60);
             });
         }
 

@@ -264,7 +264,7 @@ namespace Jalvivex.A5.Utility.Devices
                 string[] words = line.Split(splitByspaceChar);
                 // The reply is split on single spaces and the pressure is the fourth word; a short
                 // or failed reply makes this throw.
-                return Convert.ToDouble(words[3]);
+                return Convert.ToDouble(words[3], System.Globalization.CultureInfo.InvariantCulture);
             }
         }
     }
