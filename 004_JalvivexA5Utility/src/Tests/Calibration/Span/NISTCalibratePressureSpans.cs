@@ -43,9 +43,7 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Span
             PumpToPres = pumpTo;
             DecayToPres = decayTo;
             MaxWaitTime = stabilityTime;
-            // The stability limit uses stabilityTime, the same value as MaxWaitTime;
-            // stabilityPressure is not stored.
-            StabilityLimit_bar_per_m = stabilityTime;
+            StabilityLimit_bar_per_m = stabilityPressure;
 
             minutesElapsed = 0.0;
             minutesPumpUpStart = 0.0;
