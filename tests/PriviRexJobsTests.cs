@@ -199,6 +199,12 @@ namespace Jalvivex.Tests
                         menu.Close();
                         menu.Items[item].PerformClick();
                     }
+
+                    // As the wash icon, the menu offers no wash in pre-run.
+                    status.SetDeviceStatus(StatusXml(new Status { RunState = DrvRunState.RUNSTATE_PRERUN, OnOffStandby = 1 }));
+                    menu.Show(owner, new Point(5, 5));
+                    menu.Close();
+                    Assert.False(menu.Items["toolStripMenuItem_InjWash"].Enabled);
                 }
                 return true;
             }, (dialog, showing) =>

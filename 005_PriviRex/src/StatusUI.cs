@@ -790,8 +790,8 @@ namespace PriviRex
             toolStripMenuItem_Settings.Enabled = true;
 
             // The control, wash and not-ready items share one rule. They need a DirectControl
-            // subscriber and a device that is neither offline nor running. Settings is always
-            // available.
+            // subscriber and a device that is neither offline nor running. The wash item is also
+            // off in pre-run, as the icon is. Settings is always available.
             bool bDeviceAvailable = (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_OFFLINE) &&
                                       (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_RUN);
             if ((DirectControl == null) || (!bDeviceAvailable))
@@ -803,7 +803,7 @@ namespace PriviRex
             else
             {
                 toolStripMenuItem_Control.Enabled = true;
-                toolStripMenuItem_InjWash.Enabled = true;
+                toolStripMenuItem_InjWash.Enabled = (m_StatusDataObject.DeviceStatus.RunState != DrvRunState.RUNSTATE_PRERUN);
                 toolStripMenuItem_NotReadyInformation.Enabled = true;
             }
         }
