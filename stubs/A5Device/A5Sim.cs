@@ -1,5 +1,5 @@
 // Stands in for the A5 fluid-delivery unit's firmware: answers the serial protocol the driver
-// (001_JalvivexA5Driver) and the Utility (004) speak, one reply line per command, from a small
+// (Jalvivex.A5.Driver) and the Utility (Jalvivex.A5.Utility) speak, one reply line per command, from a small
 // simulation. Values on the wire are device units as Jalvivex.Utilities.DevConvUtils defines them
 // (pressure mbar, temperature m°C, time ms, flows/density thousandths); reply tag = command name
 // upper-cased + "RSP" (never read by the driver). Set form "name a,b,c" stores the tokens (an empty

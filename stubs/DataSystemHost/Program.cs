@@ -1,4 +1,4 @@
-// Stands in for the chromatography data system that loads the A5 driver (001_JalvivexA5Driver) through
+// Stands in for the chromatography data system that loads the A5 driver (Jalvivex.A5.Driver) through
 // PridaLio's IGCI_DDCOM: it creates the driver, listens to its events and prints each one, hands it the
 // device parameters (with a writable configuration folder) and makes the calls a user names, one per line
 // or on the command line, printing each call's result.

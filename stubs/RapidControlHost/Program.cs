@@ -1,11 +1,11 @@
 // Stands in for the RapidControl host (the instrument-control framework that loads the PriviRex
-// plug-in, 005_PriviRex), which cannot be had here. It does the host's part and no more, in the host's
+// plug-in), which cannot be had here. It does the host's part and no more, in the host's
 // order (config before method, config before status): creates the plug-in's classes by name (ConfigIF,
 // SoftConfigUI, ProcessIF, MethodUI, StatusUI, StatusUI_2, GenericIF), shows its UI controls in one
 // window, hands the config XML and the method XML between them, answers the plug-in's driver requests,
 // prints each direct control action, log entry and resource action it receives, and once a second
 // feeds the status panels the status XML it gets from its instrument: a PumpStatusDataObject around
-// the DeviceStatus of a JalvivexA5VeltadexDriver (001) connected to the A5 stand-in (stubs/A5Device).
+// the DeviceStatus of a JalvivexA5VeltadexDriver (Jalvivex.A5.Driver) connected to the A5 stand-in (stubs/A5Device).
 // Direct control actions go on to that instrument.
 // Run: stubs/RapidControlHost/run.sh (starts the A5 stand-in too; see README.md), or
 //   LD_PRELOAD=stubs/PtyShim/libptyshim.so mono stubs/RapidControlHost/bin/Debug/net48/RapidControlHost.exe --port PORT

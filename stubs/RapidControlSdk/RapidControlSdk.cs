@@ -1,5 +1,5 @@
 // Stands in for the RapidControl host's SDK (Agilent.RapidControl.*), which cannot be had here.
-// Declares only the interfaces, enums and delegates the PriviRex plug-in (005) names, with the
+// Declares only the interfaces, enums and delegates the PriviRex plug-in names, with the
 // members its classes implement or call. The host program itself is not part of this stand-in.
 using Agilent.RapidControl.DataInterfaces;
 using Agilent.RapidControl.GenericInterfaces;
