@@ -1809,10 +1809,10 @@ namespace Jalvivex.A5.Driver
 	        if (SignalsAreRegistered==false)
 			{
 
-				Signal_NozzleTemp.nSignalID = (short)(Sigs++);
+				Signal_NozzleTemp.nSignalID = Sigs++;
 				Signal_NozzleTemp.sDescription = "Sig=NozzleTemp";
 				Signal_NozzleTemp.sUnit = "C";
-                Signal_NozzleTemp.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)8;
+                Signal_NozzleTemp.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : PridaLio.SIGNALTYPE.SIGNALTYPE_TEMPERATURE;
                 Signal_NozzleTemp.fPointsPerSec = 1F;
 				Signal_NozzleTemp.bIntegrateable = 0;
 				Signal_NozzleTemp.bStore = -1;
@@ -1853,7 +1853,7 @@ namespace Jalvivex.A5.Driver
                 Signal_ChillerTemp.nSignalID = Sigs++;
 				Signal_ChillerTemp.sDescription = "Sig=ChillerTemp";
 				Signal_ChillerTemp.sUnit = "C";
-                Signal_ChillerTemp.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : (PridaLio.SIGNALTYPE)8;
+                Signal_ChillerTemp.type = (RawVac) ? PridaLio.SIGNALTYPE.SIGNALTYPE_ABSORBANCE : PridaLio.SIGNALTYPE.SIGNALTYPE_TEMPERATURE;
                 Signal_ChillerTemp.fPointsPerSec = 1F;
 				Signal_ChillerTemp.bIntegrateable = 0;
 				Signal_ChillerTemp.bStore = -1;
@@ -1987,21 +1987,21 @@ namespace Jalvivex.A5.Driver
             // The second argument is the instrument channel, matching the StatusPoll index
             // constants at the top of the class. The optional channels are polled only while their
             // signals are registered.
-            ctrl.ScheduleOperation(new GetSignal(Signal_NozzlePres.nSignalID, 0), SignalPoll_OpComplete);
-            ctrl.ScheduleOperation(new GetSignal(Signal_BoosterPres.nSignalID, 7), SignalPoll_OpComplete);
+            ctrl.ScheduleOperation(new GetSignal(Signal_NozzlePres.nSignalID, NozzlePresActual_ID), SignalPoll_OpComplete);
+            ctrl.ScheduleOperation(new GetSignal(Signal_BoosterPres.nSignalID, BoosterPresActual_ID), SignalPoll_OpComplete);
             if (DeviceConfig.InstalledOptions.AuxPresSensor)
-                ctrl.ScheduleOperation(new GetSignal(Signal_AuxPresActual.nSignalID, 3), SignalPoll_OpComplete);
+                ctrl.ScheduleOperation(new GetSignal(Signal_AuxPresActual.nSignalID, AuxPresActual_ID), SignalPoll_OpComplete);
 
             if (!(SignalsAreRegistered))
             {
                 return;
             }
 
-            ctrl.ScheduleOperation(new GetSignal(Signal_NozzleTemp.nSignalID, 1), SignalPoll_OpComplete);
-            ctrl.ScheduleOperation(new GetSignal(Signal_ChillerTemp.nSignalID, 2), SignalPoll_OpComplete);
-            ctrl.ScheduleOperation(new GetSignal(Signal_TempCtrl.nSignalID, 5), SignalPoll_OpComplete);
-            ctrl.ScheduleOperation(new GetSignal(Signal_ChillCtrl.nSignalID, 6), SignalPoll_OpComplete);
-            ctrl.ScheduleOperation(new GetSignal(Signal_RefPres.nSignalID, 8), SignalPoll_OpComplete);
+            ctrl.ScheduleOperation(new GetSignal(Signal_NozzleTemp.nSignalID, NozzleTempActual_ID), SignalPoll_OpComplete);
+            ctrl.ScheduleOperation(new GetSignal(Signal_ChillerTemp.nSignalID, ChillerTempActual_ID), SignalPoll_OpComplete);
+            ctrl.ScheduleOperation(new GetSignal(Signal_TempCtrl.nSignalID, NozzleTempDC_ID), SignalPoll_OpComplete);
+            ctrl.ScheduleOperation(new GetSignal(Signal_ChillCtrl.nSignalID, ChillerTempDC_ID), SignalPoll_OpComplete);
+            ctrl.ScheduleOperation(new GetSignal(Signal_RefPres.nSignalID, RefPres_ID), SignalPoll_OpComplete);
             ctrl.ScheduleOperation(new GetSignal(Signal_DeltaPres.nSignalID, DeltaPres_ID), SignalPoll_OpComplete);
             ctrl.ScheduleOperation(new GetSignal(Signal_RpmSetpt.nSignalID, target_rpm_ID), SignalPoll_OpComplete);
             ctrl.ScheduleOperation(new GetSignal(Signal_SupplyPres.nSignalID, CO2SupplyPres_ID), SignalPoll_OpComplete);

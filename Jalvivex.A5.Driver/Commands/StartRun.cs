@@ -34,8 +34,8 @@ namespace Jalvivex.A5.Driver.Commands
   [ComVisible(false)]
   public class RpmQuery : Command
   {
-    int dRpmSetpt = 0;
-    int dRpmActual = 0;
+    int iRpmSetpt = 0;
+    int iRpmActual = 0;
 
     public override void Format()
     {
@@ -49,17 +49,17 @@ namespace Jalvivex.A5.Driver.Commands
         return;
 
       if (parts.Length > 1)
-        dRpmSetpt = Convert.ToInt32(parts[1]);
+        iRpmSetpt = Convert.ToInt32(parts[1]);
       if (parts.Length > 2)
-        dRpmActual = Convert.ToInt32(parts[2]);
+        iRpmActual = Convert.ToInt32(parts[2]);
     }
     public int RpmSetpt
     {
-      get { return dRpmSetpt; }
+      get { return iRpmSetpt; }
     }
     public int RpmActual
     {
-      get { return dRpmActual; }
+      get { return iRpmActual; }
     }
   }
   [ComVisible(false)]
