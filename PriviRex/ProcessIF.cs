@@ -194,9 +194,8 @@ namespace PriviRex
         public void GetDeviceRuntime(out double Runtime, out string ManufacturerDeviceGroupID)
         {
             // StopTime is in minutes and the host wants seconds, for example 12.5 minutes becomes
-            // 750.0. The local stop time is used here even when the method follows the master
-            // time.
-            Runtime = Convert.ToDouble(this.m_MethodDataObject.DeviceMethod.StopTime) * 60.0;
+            // 750.0. When the method follows the master time, StopTime gives the master stop time.
+            Runtime = this.m_MethodDataObject.DeviceMethod.StopTime * 60.0;
             ManufacturerDeviceGroupID = "Agilent";
         }
 
@@ -246,9 +245,9 @@ namespace PriviRex
             }
             //Determine runTime
             if (this.m_MethodDataObject.DeviceMethod.UseLocalStopTime)
-                tempRunInfo.RunTime = Convert.ToDouble(this.m_MethodDataObject.DeviceMethod.StopTime * 60.0);
+                tempRunInfo.RunTime = this.m_MethodDataObject.DeviceMethod.StopTime * 60.0;
             else
-                tempRunInfo.RunTime = Convert.ToDouble(this.m_MethodDataObject.DeviceMethod.MasterStopTime * 60.0);
+                tempRunInfo.RunTime = this.m_MethodDataObject.DeviceMethod.MasterStopTime * 60.0;
 
             // SignalIndex keeps the host's trace number, not the shifted index, so signals stay
             // numbered in the order the host asked for them.

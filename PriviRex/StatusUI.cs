@@ -57,7 +57,7 @@ namespace PriviRex
 
         public void ShowHelp()
         {
-            Help.ShowHelp((Control)null, helpProvider1.HelpNamespace, HelpNavigator.Topic, "BraveTia.Status.htm");
+            Help.ShowHelp(null, helpProvider1.HelpNamespace, HelpNavigator.Topic, "BraveTia.Status.htm");
         }
 
 
@@ -717,25 +717,25 @@ namespace PriviRex
             // Each tick adds one to the count kept in Tag. The constructor-free paths set Tag to
             // the int 0 and the designer sets it to the string "0", and Convert.ToInt32 accepts
             // both.
-            Timer newTimer = (Timer)sender;
-            int i = Convert.ToInt32(newTimer.Tag);
+            Timer timer = (Timer)sender;
+            int tickCount = Convert.ToInt32(timer.Tag);
             //Change picture for 30 Sec  
-            i++;
-            newTimer.Tag = i;
+            tickCount++;
+            timer.Tag = tickCount;
 
             // At 500 ms per tick, 60 ticks come to 30 seconds, which matches the wash length. The
             // animation then stops and the idle image comes back. If the Interval changes, this
             // limit has to change with it.
-            if (i >= 60)
+            if (tickCount >= 60)
             {
-                newTimer.Enabled = false;
+                timer.Enabled = false;
                 pictureBoxInjWash30Sec.Image = Resources.inj_wash;
             }
             else
             {
                 // Even counts show the second frame and odd counts the first, so the icon swaps
                 // every 500 ms while the wash runs.
-                if (i % 2 == 0)
+                if (tickCount % 2 == 0)
                 {
                     pictureBoxInjWash30Sec.Image = Resources.inj_wash2;
                 }
@@ -747,9 +747,9 @@ namespace PriviRex
                 // The interval is set again on every tick so the half-second pacing holds even if
                 // something else changed it. Re-enabling the timer here keeps it running until the
                 // 60-tick limit is reached.
-                newTimer.Interval = 500;
-                newTimer.Enabled = true;
-                newTimer.Start();
+                timer.Interval = 500;
+                timer.Enabled = true;
+                timer.Start();
             }
         }
 
