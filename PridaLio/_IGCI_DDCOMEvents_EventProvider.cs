@@ -34,7 +34,7 @@ namespace PridaLio
             // as an exception. Init then stops before either field is assigned, and the caller's
             // finally block still releases the lock.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             // The list is created only after the lookup succeeds, so a failed lookup leaves both
             // fields null and the next add tries again.
             this.m_aEventSinkHelpers = new ArrayList();

@@ -97,7 +97,7 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Span
             // until after the first pump-up.
             if (Step > 2)
             {
-                if (NISTPressure < (double)0.01)
+                if (NISTPressure < 0.01)
                 {
                     Standby();
                     Finish_Failed("NIST Pressure Sensor Disconnected.");
@@ -336,7 +336,7 @@ namespace Jalvivex.A5.Utility.Tests.Calibration.Span
             // bar becomes 50123.
             int newPressure = (int)(this.NISTPressure*1000.0);
 
-            int mbar = (int)(newPressure);
+            int mbar = newPressure;
             ok = Cals(mbar,
             "cbps", // booster pressure
             "caps", // CO2 pressure
