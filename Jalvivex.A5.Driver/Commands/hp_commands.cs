@@ -62,8 +62,8 @@ namespace Jalvivex.A5.Driver.Commands
         }
 
         /// <summary>
-        /// Values are stored exactly as received, with no division by 60. They are on the device's
-        /// scale, not the scale WSIGCommand accepts.
+        /// Both values are divided by 60, the reverse of WSIGCommand, so they read on the scale
+        /// WSIGCommand accepts. For example, 90 is read as 1.5.
         /// </summary>
         public override void Parse()
         {
@@ -71,10 +71,10 @@ namespace Jalvivex.A5.Driver.Commands
                 return;
 
             if (parts.Length > 1)
-                dWashOnPrepare = Convert.ToDouble(parts[1]);
+                dWashOnPrepare = Convert.ToDouble(parts[1]) / 60;
 
             if (parts.Length > 2)
-                dWashOnStart = Convert.ToDouble(parts[2]);
+                dWashOnStart = Convert.ToDouble(parts[2]) / 60;
         }
         #endregion
 
