@@ -32,8 +32,7 @@ namespace Jalvivex.A5.Utility.Tests
     {
       JalvivexPump.iJalvivex.SubmitCmd(SyncCmd, true);
       // The reply is reported as status whatever it contains; this test never fails.
-      Test_Status = SyncCmd.ResponseStr;
-      Finish_Passed();
+      Finish_Passed(SyncCmd.ResponseStr);
     }
   }
 }
