@@ -90,7 +90,7 @@ namespace Jalvivex.A5.Editors
 
         public String ComPort
         {
-            get { this.ConfigObj.ComPort = this.cbxComPort.SelectedItem.ToString(); return this.ConfigObj.ComPort; }
+            get { if (this.cbxComPort.SelectedItem != null) this.ConfigObj.ComPort = this.cbxComPort.SelectedItem.ToString(); return this.ConfigObj.ComPort; }
         }
 
         private void cbxComPort_DropDown(object sender, EventArgs e)
